@@ -1,0 +1,61 @@
+using System;
+using Brimeto.Brasatec.DriverProxy.Common.Bridge;
+using Brimeto.Brasatec.DriverProxy.Vision.Wrapper;
+
+namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CaptureParameter
+{
+    /// <summary>
+    /// Exposes the optical zoom; steps and magnification are plain integers and doubles passed
+    /// through with no mapping or range check here.
+    /// </summary>
+    class CaptureParameterOpticalZoom : Interfaces.Vision.CaptureParameter.ICaptureParameterOpticalZoom, IProxyObjectHolder<ICaptureParameterProxy>
+    {
+
+        /// <inheritdoc />
+        public Interfaces.Vision.CaptureParameter.CaptureParameterType Type { get { return Interfaces.Vision.CaptureParameter.CaptureParameterType.OPTICAL_ZOOM; } }
+
+        /// <inheritdoc />
+        public int NumberOfSteps
+        {
+            get
+            {
+                return ProxyObject.getCaptureParameterOpticalZoom().getNumberOfSteps();
+            }
+        }
+
+        /// <inheritdoc />
+        public int ZoomStep
+        {
+            get
+            {
+                return ProxyObject.getCaptureParameterOpticalZoom().getZoomStep();
+            }
+            set
+            {
+                // The step is forwarded without validation; any range rule against NumberOfSteps
+                // is left to the driver.
+                ProxyObject.getCaptureParameterOpticalZoom().setZoomStep(value);
+            }
+        }
+
+        /// <inheritdoc />
+        public Double GetMagnification(Int32 zoomStep)
+        {
+            // Takes any step, not just the current one, so a caller can show the magnification of
+            // each step before choosing it.
+            return ProxyObject.getCaptureParameterOpticalZoom().getMagnification(zoomStep);
+        }
+
+        public CaptureParameterOpticalZoom(ICaptureParameterProxy proxy)
+        {
+            ProxyObject = proxy;
+        }
+
+        public ICaptureParameterProxy ProxyObject { get; private set; }
+
+        /// <inheritdoc />
+        public void UpdateFromProxy()
+        {
+        }
+    }
+}

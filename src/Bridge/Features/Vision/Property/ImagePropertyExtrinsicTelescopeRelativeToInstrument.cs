@@ -1,0 +1,40 @@
+using Brimeto.ContractsProxy.Bridge;
+using Brimeto.Brasatec.DriverProxy.Vision.Wrapper;
+using Brimeto.Brasatec.Interfaces.Vision.Property;
+
+namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Property
+{
+    /// <summary>
+    /// Position, rotation and trunnion value of the telescope relative to the instrument. They come
+    /// from a contract property created once in the constructor.
+    /// </summary>
+    class ImagePropertyExtrinsicTelescopeRelativeToInstrument : ImagingProperty, IImagePropertyExtrinsicTelescopeRelativeToInstrument
+    {
+        #region Fields
+
+        private readonly ExtrinsicTelescopeRelativeToInstrumentProperty _extrinsicTelescopeRelativeToInstrumentProperty;
+
+        #endregion
+
+        public ImagePropertyExtrinsicTelescopeRelativeToInstrument(IImagePropertyExtrinsicTelescopeRelativeToInstrumentProxy proxy) : base(proxy)
+        {
+            // There is no UpdateFromProxy override, so calling it refreshes only the base, which
+            // does nothing.
+            _extrinsicTelescopeRelativeToInstrumentProperty = new ExtrinsicTelescopeRelativeToInstrumentProperty(IImagePropertyExtrinsicTelescopeRelativeToInstrumentProxy.getContractProperty(proxy));
+        }
+
+        public double PositionX => _extrinsicTelescopeRelativeToInstrumentProperty.PositionX;
+
+        public double PositionY => _extrinsicTelescopeRelativeToInstrumentProperty.PositionY;
+
+        public double PositionZ => _extrinsicTelescopeRelativeToInstrumentProperty.PositionZ;
+
+        public double RotationX => _extrinsicTelescopeRelativeToInstrumentProperty.RotationX;
+
+        public double RotationY => _extrinsicTelescopeRelativeToInstrumentProperty.RotationY;
+
+        public double RotationZ => _extrinsicTelescopeRelativeToInstrumentProperty.RotationZ;
+
+        public double Trunnion => _extrinsicTelescopeRelativeToInstrumentProperty.Trunnion;
+    }
+}

@@ -1,0 +1,6 @@
+namespace Brimeto.Brasatec.DriverProxy.Vision.Wrapper {
+/// <exclude/>
+public class BrimetoBrasatecVision {
+}
+
+}
