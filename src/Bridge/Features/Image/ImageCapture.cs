@@ -213,11 +213,11 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Image
             {
                 // @formatter:off
 
-                Add(ImageFormatType.Bitmap, ImageFormatTypeProxy.IFT_Bmp);
+                Add(ImageFormatType.Bmp, ImageFormatTypeProxy.IFT_Bmp);
                 Add(ImageFormatType.Jpeg, ImageFormatTypeProxy.IFT_Jpeg);
-                Add(ImageFormatType.Raw, ImageFormatTypeProxy.IFT_Raw);
-                Add(ImageFormatType.Tiff, ImageFormatTypeProxy.IFT_RGB_Tiff);
-                Add(ImageFormatType.Rgba32, ImageFormatTypeProxy.IFT_RgbaPixels32NoHeader);
+                Add(ImageFormatType.RawImageFormat, ImageFormatTypeProxy.IFT_Raw);
+                Add(ImageFormatType.RGB_Tiff, ImageFormatTypeProxy.IFT_RGB_Tiff);
+                Add(ImageFormatType.RgbaPixels32NoHeader, ImageFormatTypeProxy.IFT_RgbaPixels32NoHeader);
                 Add(ImageFormatType.H264, ImageFormatTypeProxy.IFT_H264);
 
                 // @formatter:on

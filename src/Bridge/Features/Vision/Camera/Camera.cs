@@ -83,7 +83,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Camera
         Add(ImagingPropertyType.Intrinsic, ImagingPropertyTypeProxy.IPT_Intrinsic);
         Add(ImagingPropertyType.Lens, ImagingPropertyTypeProxy.IPT_Lens);
         Add(ImagingPropertyType.Orientation, ImagingPropertyTypeProxy.IPT_Orientation);
-        Add(ImagingPropertyType.RelativeToTelescope, ImagingPropertyTypeProxy.IPT_CameraRelativeToTelescope);
+        Add(ImagingPropertyType.CameraRelativeToTelescope, ImagingPropertyTypeProxy.IPT_CameraRelativeToTelescope);
         Add(ImagingPropertyType.SerialNumber, ImagingPropertyTypeProxy.IPT_SerialNumber);
       }
     }

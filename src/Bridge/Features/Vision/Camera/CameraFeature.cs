@@ -35,8 +35,8 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Camera
         {
             // The map is checked first, so a type with no proxy counterpart returns false instead
             // of throwing in MapKeyToValue.
-            return MappingTable<Bridge.Camera.CaptureParameterTypeMap, CaptureParameterType, CaptureParameterTypeProxy>.Map.HasValueForKey(captureParameterType)
-                && ProxyObject.isSupported(MappingTable<Bridge.Camera.CaptureParameterTypeMap, CaptureParameterType, CaptureParameterTypeProxy>.Map.MapKeyToValue(captureParameterType));
+            return MappingTable<Camera.CaptureParameterTypeMap, CaptureParameterType, CaptureParameterTypeProxy>.Map.HasValueForKey(captureParameterType)
+                && ProxyObject.isSupported(MappingTable<Camera.CaptureParameterTypeMap, CaptureParameterType, CaptureParameterTypeProxy>.Map.MapKeyToValue(captureParameterType));
         }
 
         /// <summary>
@@ -48,8 +48,8 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Camera
         {
             // No HasValueForKey guard here, unlike IsSupported; callers should confirm the type
             // with IsSupported first.
-            ICaptureParameterProxy captureParameterProxy = ProxyObject.createCaptureParameter(MappingTable<Bridge.Camera.CaptureParameterTypeMap, CaptureParameterType, CaptureParameterTypeProxy>.Map.MapKeyToValue(type));
-            return Bridge.Camera.SurroundWithProxyBasedCaptureParameter(captureParameterProxy); 
+            ICaptureParameterProxy captureParameterProxy = ProxyObject.createCaptureParameter(MappingTable<Camera.CaptureParameterTypeMap, CaptureParameterType, CaptureParameterTypeProxy>.Map.MapKeyToValue(type));
+            return Camera.SurroundWithProxyBasedCaptureParameter(captureParameterProxy); 
         }
 
         /// <summary>
@@ -62,9 +62,9 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Camera
             {
                 // Proxy types without a public counterpart are skipped, so the list can be shorter
                 // than the proxy's.
-                if (MappingTable<Bridge.Camera.CaptureParameterTypeMap, CaptureParameterType, CaptureParameterTypeProxy>.Map.HasKeyForValue(captureParameterType))                       
+                if (MappingTable<Camera.CaptureParameterTypeMap, CaptureParameterType, CaptureParameterTypeProxy>.Map.HasKeyForValue(captureParameterType))                       
                     {
-                        yield return MappingTable<Bridge.Camera.CaptureParameterTypeMap, CaptureParameterType, CaptureParameterTypeProxy>.Map.MapValueToKey(captureParameterType);                        
+                        yield return MappingTable<Camera.CaptureParameterTypeMap, CaptureParameterType, CaptureParameterTypeProxy>.Map.MapValueToKey(captureParameterType);                        
                     }
             }
         }

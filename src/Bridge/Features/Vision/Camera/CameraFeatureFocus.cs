@@ -103,10 +103,10 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Camera
         {
             protected override void Fill()
             {
-                Add(Interfaces.Vision.Focus.FocusMode.Single, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.FocusModeProxy.Single);
-                Add(Interfaces.Vision.Focus.FocusMode.Continuous, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.FocusModeProxy.Continuous);
-                Add(Interfaces.Vision.Focus.FocusMode.Manual, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.FocusModeProxy.Manual);
-                Add(Interfaces.Vision.Focus.FocusMode.None, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.FocusModeProxy.None);
+                Add(Interfaces.Vision.Focus.FocusMode.DammerFocus, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.FocusModeProxy.FM_DAMPERFOCUSING);
+                Add(Interfaces.Vision.Focus.FocusMode.InstantFocus, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.FocusModeProxy.FM_INSTANTFOCUSING);
+                Add(Interfaces.Vision.Focus.FocusMode.ManualFocus, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.FocusModeProxy.FM_MANUALFOCUSING);
+                Add(Interfaces.Vision.Focus.FocusMode.AdaptiveFocus, global::Brimeto.Brasatec.DriverProxy.Common.Wrapper.FocusModeProxy.FM_ADAPTIVEFOCUSING);
             }
         }
 

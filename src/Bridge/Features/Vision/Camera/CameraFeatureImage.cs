@@ -44,7 +44,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Camera
                 throw new ArgumentNullException("captureParameters");
             }
             // Public parameters are converted to their proxy form before the driver call.
-            var captureParametersProxy = Bridge.Camera.CaptureParametersMap(captureParameters);
+            var captureParametersProxy = Camera.CaptureParametersMap(captureParameters);
             return ImageCaptureMap(_proxy.captureImage(captureParametersProxy));
         }
 
@@ -56,7 +56,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Camera
         {
             switch (captureProxy.getCaptureType())
             {
-                case CaptureTypeProxy.Image:
+                case CaptureTypeProxy.CT_Image:
                     // The proxy capture is cloned before wrapping, so the ImageCapture holds a
                     // copy rather than the instance the driver returned.
                     return new ImageCapture(captureProxy.clone());

@@ -18,7 +18,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
 
         #region ICaptureParameterBrightness Implementation
 
-        public CaptureParameterType Type => CaptureParameterType.CaptureParameterBrightness;
+        public CaptureParameterType Type => CaptureParameterType.Brightness;
 
         /// <summary>
         /// The range comes from the driver on each read. The setter below does not check values

@@ -18,7 +18,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
 
         #region ICaptureParameterBrightnessReferenceWindow Implementation
 
-        public CaptureParameterType Type => CaptureParameterType.CaptureParameterBrightnessReferenceWindow;
+        public CaptureParameterType Type => CaptureParameterType.BrightnessReferenceWindow;
 
         /// <summary>
         /// Normalized coordinates describe the window independently of resolution. For example, a

@@ -19,7 +19,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
 
         #region ICaptureParameterDynamicRange Implementation
 
-        public CaptureParameterType Type => CaptureParameterType.CaptureParameterDynamicRange;
+        public CaptureParameterType Type => CaptureParameterType.DynamicRange;
 
         public DynamicRange DynamicRange
         {

@@ -30,7 +30,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
             ProxyObject = proxyObject;
         }
 
-        public CameraSettings Type { get { return CameraSettings.FRAME; } }
+        public CameraSettings Type { get { return CameraSettings.Frame; } }
 
         public IEnumerable<FrameType> ListAllFrameTypes()
         {
@@ -52,7 +52,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
         }
 
         private ICaptureParameterFrameProxy CaptureParameterFrameProxy {
-            get { return ProxyObject.getCaptureParameterFrame(); }
+            get { return ICaptureParameterProxy.getCaptureParameterFrame(ProxyObject); }
         }
 
         ///  <inheritdoc/>

@@ -17,7 +17,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
     /// </summary>
     class CaptureParameterFrameRateMaximum : ICaptureParameterFrameRateMaximum, IProxyObjectHolder<ICaptureParameterProxy>
     {
-        public CameraSettings Type { get { return CameraSettings.FRAME_RATE_MAXIMUM; } }
+        public CameraSettings Type { get { return CameraSettings.FrameRateMaximum; } }
 
         public CaptureParameterFrameRateMaximum(ICaptureParameterProxy proxy)
         {
@@ -26,7 +26,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
 
         public IEnumerable<FrameRate> ListSupportedFrameRates()
         {
-            foreach (FrameRateProxy frameRate in ProxyObject.getCaptureParameterFrameRateMaximum().listSupportedFrameRates())
+            foreach (FrameRateProxy frameRate in ICaptureParameterProxy.getCaptureParameterFrameRateMaximum(ProxyObject).listSupportedFrameRates())
             {
                 yield return MappingTable<FrameRateMap, FrameRate, FrameRateProxy>.Map.MapValueToKey(frameRate);
             }
@@ -36,18 +36,18 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
         {
             // The value is translated to the driver enum first, so a rate missing from
             // FrameRateMap fails in the mapping rather than in the driver.
-            return ProxyObject.getCaptureParameterFrameRateMaximum().isSupported(MappingTable<FrameRateMap, FrameRate, FrameRateProxy>.Map.MapKeyToValue(frameRate)); ;
+            return ICaptureParameterProxy.getCaptureParameterFrameRateMaximum(ProxyObject).isSupported(MappingTable<FrameRateMap, FrameRate, FrameRateProxy>.Map.MapKeyToValue(frameRate)); ;
         }
 
         public FrameRate FrameRateMaximum
         {
             get
             {
-                return MappingTable<FrameRateMap, FrameRate, FrameRateProxy>.Map.MapValueToKey(ProxyObject.getCaptureParameterFrameRateMaximum().getFrameRateMaximum());
+                return MappingTable<FrameRateMap, FrameRate, FrameRateProxy>.Map.MapValueToKey(ICaptureParameterProxy.getCaptureParameterFrameRateMaximum(ProxyObject).getFrameRateMaximum());
             }
             set
             {
-                ProxyObject.getCaptureParameterFrameRateMaximum().setFrameRateMaximum(MappingTable<FrameRateMap, FrameRate, FrameRateProxy>.Map.MapKeyToValue(value));
+                ICaptureParameterProxy.getCaptureParameterFrameRateMaximum(ProxyObject).setFrameRateMaximum(MappingTable<FrameRateMap, FrameRate, FrameRateProxy>.Map.MapKeyToValue(value));
             }
         }
 

@@ -20,7 +20,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
     {
         private IImageFormat _imageFormat;
 
-        public CameraSettings Type { get { return CameraSettings.IMAGE_FORMAT; } }
+        public CameraSettings Type { get { return CameraSettings.ImageFormat; } }
 
         public CaptureParameterImageFormat(ICaptureParameterProxy proxy)
         {
@@ -37,7 +37,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
         }
 
         private ICaptureParameterImageFormatProxy CaptureParameterImageFormatProxy {
-            get { return ProxyObject.getCaptureParameterImageFormat(); }
+            get { return ICaptureParameterProxy.getCaptureParameterImageFormat(ProxyObject); }
         }
 
         /// <inheritdoc/>
@@ -101,10 +101,10 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
                     // on a basic wrapper, or a null value, ends up rejected below.
                     switch (value.FormatType)
                     {
-                        case Interfaces.Vision.Image.ImageFormatType.IFT_Jpeg:
+                        case Interfaces.Vision.Image.ImageFormatType.Jpeg:
                             imageFormatBase = value as ImageFormatJpeg;
                             break;
-                        case Interfaces.Vision.Image.ImageFormatType.IFT_Bmp:
+                        case Interfaces.Vision.Image.ImageFormatType.Bmp:
                             imageFormatBase = value as ImageFormatBasic;
                             break;
                     }

@@ -15,7 +15,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
     /// </summary>
     class CaptureParameterImageResolution : ICaptureParameterImageResolution, IProxyObjectHolder<ICaptureParameterProxy>
     {
-        public CameraSettings Type { get { return CameraSettings.IMAGE_RESOLUTION; } }
+        public CameraSettings Type { get { return CameraSettings.ImageResolution; } }
 
         public CaptureParameterImageResolution(ICaptureParameterProxy proxy)
         {
@@ -25,7 +25,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
         /// <inheritdoc/>
         public IEnumerable<Resolution> ListSupportedResolutions()
         {
-            foreach (ResolutionProxy res in ProxyObject.getCaptureParameterImageResolution().listSupportedResolutions())
+            foreach (ResolutionProxy res in ICaptureParameterProxy.getCaptureParameterImageResolution(ProxyObject).listSupportedResolutions())
             {
                 // A driver resolution not present in ImageResolutionMap cannot be mapped, so the
                 // whole enumeration stops at that item.
@@ -36,7 +36,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
         /// <inheritdoc/>
         public Boolean IsSupported(Resolution imageResolution)
         {
-            return ProxyObject.getCaptureParameterImageResolution().isSupported(MappingTable<ImageResolutionMap, Resolution, ResolutionProxy>.Map.MapKeyToValue(imageResolution));
+            return ICaptureParameterProxy.getCaptureParameterImageResolution(ProxyObject).isSupported(MappingTable<ImageResolutionMap, Resolution, ResolutionProxy>.Map.MapKeyToValue(imageResolution));
         }
 
         /// <inheritdoc/>
@@ -46,11 +46,11 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
             {
                 // Read fresh from the driver on every get, so changes made elsewhere are always
                 // visible.
-                return MappingTable<ImageResolutionMap, Resolution, ResolutionProxy>.Map.MapValueToKey(ProxyObject.getCaptureParameterImageResolution().getResolution());
+                return MappingTable<ImageResolutionMap, Resolution, ResolutionProxy>.Map.MapValueToKey(ICaptureParameterProxy.getCaptureParameterImageResolution(ProxyObject).getResolution());
             }
             set
             {
-                ProxyObject.getCaptureParameterImageResolution().setResolution(MappingTable<ImageResolutionMap, Resolution, ResolutionProxy>.Map.MapKeyToValue(value));
+                ICaptureParameterProxy.getCaptureParameterImageResolution(ProxyObject).setResolution(MappingTable<ImageResolutionMap, Resolution, ResolutionProxy>.Map.MapKeyToValue(value));
             }
         }
 

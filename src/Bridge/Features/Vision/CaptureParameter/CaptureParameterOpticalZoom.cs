@@ -12,14 +12,14 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
     {
 
         /// <inheritdoc />
-        public Interfaces.Vision.CaptureParameter.CaptureParameterType Type { get { return Interfaces.Vision.CaptureParameter.CaptureParameterType.OPTICAL_ZOOM; } }
+        public Interfaces.Vision.CaptureParameter.CaptureParameterType Type { get { return Interfaces.Vision.CaptureParameter.CaptureParameterType.OpticalZoom; } }
 
         /// <inheritdoc />
         public int NumberOfSteps
         {
             get
             {
-                return ProxyObject.getCaptureParameterOpticalZoom().getNumberOfSteps();
+                return ICaptureParameterProxy.getCaptureParameterOpticalZoom(ProxyObject).getNumberOfSteps();
             }
         }
 
@@ -28,13 +28,13 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
         {
             get
             {
-                return ProxyObject.getCaptureParameterOpticalZoom().getZoomStep();
+                return ICaptureParameterProxy.getCaptureParameterOpticalZoom(ProxyObject).getZoomStep();
             }
             set
             {
                 // The step is forwarded without validation; any range rule against NumberOfSteps
                 // is left to the driver.
-                ProxyObject.getCaptureParameterOpticalZoom().setZoomStep(value);
+                ICaptureParameterProxy.getCaptureParameterOpticalZoom(ProxyObject).setZoomStep(value);
             }
         }
 
@@ -43,7 +43,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
         {
             // Takes any step, not just the current one, so a caller can show the magnification of
             // each step before choosing it.
-            return ProxyObject.getCaptureParameterOpticalZoom().getMagnification(zoomStep);
+            return ICaptureParameterProxy.getCaptureParameterOpticalZoom(ProxyObject).getMagnification(zoomStep);
         }
 
         public CaptureParameterOpticalZoom(ICaptureParameterProxy proxy)

@@ -25,7 +25,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
             // The list is produced lazily, so the native proxy is queried only when the caller
             // enumerates, and again on every new enumeration.
             foreach (PanoramaExposureModeProxy proxy in
-                ProxyObject.getCaptureParameterPanoramaExposureMode().listSupportedExposureModes())
+                ICaptureParameterProxy.getCaptureParameterPanoramaExposureMode(ProxyObject).listSupportedExposureModes())
             {
                 // A native value with no entry in the map cannot be turned into a
                 // PanoramaExposureMode, so any mode added on the native side needs a row in Fill.
@@ -35,7 +35,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
         //---------------------------------------------------------------------
         public bool IsSupported(PanoramaExposureMode panoramaExposureMode)
         {
-            return ProxyObject.getCaptureParameterPanoramaExposureMode().isSupported(
+            return ICaptureParameterProxy.getCaptureParameterPanoramaExposureMode(ProxyObject).isSupported(
                 PanoramaExposureModeMap.Map.MapKeyToValue(panoramaExposureMode));
         }
         //---------------------------------------------------------------------
@@ -46,11 +46,11 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
                 // Each read goes to the native proxy; no value is cached here, which is why
                 // UpdateFromProxy has nothing to refresh.
                 return PanoramaExposureModeMap.Map.MapValueToKey(
-                    ProxyObject.getCaptureParameterPanoramaExposureMode().getExposureMode());
+                    ICaptureParameterProxy.getCaptureParameterPanoramaExposureMode(ProxyObject).getExposureMode());
             }
             set
             {
-                ProxyObject.getCaptureParameterPanoramaExposureMode().setExposureMode(
+                ICaptureParameterProxy.getCaptureParameterPanoramaExposureMode(ProxyObject).setExposureMode(
                     PanoramaExposureModeMap.Map.MapKeyToValue(value));
             }
         }

@@ -28,10 +28,10 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
         }
         public int Overlap
         {
-            get { return ProxyObject.getCaptureParameterPanoramaOverlap().getOverlap(); }
+            get { return ICaptureParameterProxy.getCaptureParameterPanoramaOverlap(ProxyObject).getOverlap(); }
             // The value is passed to the native proxy unchanged, so any range handling is left to
             // that side.
-            set { ProxyObject.getCaptureParameterPanoramaOverlap().setOverlap(value); }
+            set { ICaptureParameterProxy.getCaptureParameterPanoramaOverlap(ProxyObject).setOverlap(value); }
         }
         public int OverlapMaximum { get; private set; }
         public int OverlapMinimum { get; private set; }

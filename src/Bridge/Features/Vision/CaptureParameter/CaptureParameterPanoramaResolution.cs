@@ -25,7 +25,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
             // Enumeration is deferred: the native list is fetched when the caller iterates, not
             // when this method is called.
             foreach (PanoramaResolutionProxy proxy in
-                ProxyObject.getCaptureParameterPanoramaResolution().listSupportedResolutions())
+                ICaptureParameterProxy.getCaptureParameterPanoramaResolution(ProxyObject).listSupportedResolutions())
             {
                 // Every native resolution returned must have a row in Fill, otherwise it cannot be
                 // mapped back to a PanoramaResolution.
@@ -35,7 +35,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
         //---------------------------------------------------------------------
         public bool IsSupported(PanoramaResolution panoramaResolution)
         {
-            return ProxyObject.getCaptureParameterPanoramaResolution().isSupported(
+            return ICaptureParameterProxy.getCaptureParameterPanoramaResolution(ProxyObject).isSupported(
                 PanoramaResolutionMap.Map.MapKeyToValue(panoramaResolution));
         }
         //---------------------------------------------------------------------
@@ -46,11 +46,11 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
                 // Read straight from the native proxy on each access, so repeated reads may differ
                 // if the device changes the setting.
                 return PanoramaResolutionMap.Map.MapValueToKey(
-                    ProxyObject.getCaptureParameterPanoramaResolution().getResolution());
+                    ICaptureParameterProxy.getCaptureParameterPanoramaResolution(ProxyObject).getResolution());
             }
             set
             {
-                ProxyObject.getCaptureParameterPanoramaResolution().setResolution(
+                ICaptureParameterProxy.getCaptureParameterPanoramaResolution(ProxyObject).setResolution(
                     PanoramaResolutionMap.Map.MapKeyToValue(value));
             }
         }

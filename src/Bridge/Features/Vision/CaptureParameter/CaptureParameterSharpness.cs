@@ -20,15 +20,15 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
         /// </summary>
         public int MaxSharpnessValue
         {
-            get { return ProxyObject.getCaptureParameterSharpness().getMaxSharpnessValue(); }
+            get { return ICaptureParameterProxy.getCaptureParameterSharpness(ProxyObject).getMaxSharpnessValue(); }
         }
 
         public int SharpnessModifier
         {
-            get { return ProxyObject.getCaptureParameterSharpness().getSharpnessModifier(); }
+            get { return ICaptureParameterProxy.getCaptureParameterSharpness(ProxyObject).getSharpnessModifier(); }
             // Written through unchanged; this layer does not clamp the modifier against
             // MaxSharpnessValue.
-            set { ProxyObject.getCaptureParameterSharpness().setSharpnessModifier(value); }
+            set { ICaptureParameterProxy.getCaptureParameterSharpness(ProxyObject).setSharpnessModifier(value); }
         }
         public ICaptureParameterProxy ProxyObject { get; private set; }
         public void UpdateFromProxy()

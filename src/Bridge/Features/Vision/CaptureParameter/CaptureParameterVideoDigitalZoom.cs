@@ -21,21 +21,21 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
         {
             // Step count comes from the device each time, so it reflects the current video setup
             // rather than a fixed value.
-            get { return ProxyObject.getCaptureParameterVideoDigitalZoom().getNumberOfSteps(); }
+            get { return ICaptureParameterProxy.getCaptureParameterVideoDigitalZoom(ProxyObject).getNumberOfSteps(); }
         }
         //---------------------------------------------------------------------
         public int ZoomStep
         {
-            get { return ProxyObject.getCaptureParameterVideoDigitalZoom().getZoomStep(); }
+            get { return ICaptureParameterProxy.getCaptureParameterVideoDigitalZoom(ProxyObject).getZoomStep(); }
             // The step is forwarded unchanged; nothing here checks it against NumberOfSteps.
-            set { ProxyObject.getCaptureParameterVideoDigitalZoom().setZoomStep(value); }
+            set { ICaptureParameterProxy.getCaptureParameterVideoDigitalZoom(ProxyObject).setZoomStep(value); }
         }
         //---------------------------------------------------------------------
         public double GetMagnification(int zoomStep)
         {
             // Any step can be asked about, not only the current one, so callers can show the
             // magnification for each step before choosing.
-            return ProxyObject.getCaptureParameterVideoDigitalZoom().getMagnification(zoomStep);
+            return ICaptureParameterProxy.getCaptureParameterVideoDigitalZoom(ProxyObject).getMagnification(zoomStep);
         }
         //---------------------------------------------------------------------
         public ICaptureParameterProxy ProxyObject { get; private set; }

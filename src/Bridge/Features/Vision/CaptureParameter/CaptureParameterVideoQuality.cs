@@ -21,10 +21,10 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
         {
             // Quality is a double on both sides and is passed through without conversion or range
             // check.
-            get { return ProxyObject.getCaptureParameterVideoQuality().getVideoQuality(); }
+            get { return ICaptureParameterProxy.getCaptureParameterVideoQuality(ProxyObject).getVideoQuality(); }
             // Each write goes directly to the native proxy; nothing is buffered for
             // UpdateFromProxy.
-            set { ProxyObject.getCaptureParameterVideoQuality().setVideoQuality(value); }
+            set { ICaptureParameterProxy.getCaptureParameterVideoQuality(ProxyObject).setVideoQuality(value); }
         }
         //---------------------------------------------------------------------
         public ICaptureParameterProxy ProxyObject { get; private set; }

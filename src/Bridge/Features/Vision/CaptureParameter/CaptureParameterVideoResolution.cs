@@ -25,7 +25,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
             // The sequence is built lazily, so each iteration asks the native proxy again for its
             // current list.
             foreach (ResolutionProxy proxy in
-                ProxyObject.getCaptureParameterVideoResolution().listSupportedResolutions())
+                ICaptureParameterProxy.getCaptureParameterVideoResolution(ProxyObject).listSupportedResolutions())
             {
                 // A native resolution without a row in Fill cannot be mapped back, so new device
                 // resolutions need an entry here.
@@ -37,7 +37,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
         {
             // The interface value is translated before the query; a Resolution value missing from
             // Fill cannot be checked at all.
-            return ProxyObject.getCaptureParameterVideoResolution().isSupported(
+            return ICaptureParameterProxy.getCaptureParameterVideoResolution(ProxyObject).isSupported(
                 VideoResolutionMap.Map.MapKeyToValue(videoResolution));
         }
         //---------------------------------------------------------------------
@@ -46,11 +46,11 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
             get
             {
                 return VideoResolutionMap.Map.MapValueToKey(
-                    ProxyObject.getCaptureParameterVideoResolution().getResolution());
+                    ICaptureParameterProxy.getCaptureParameterVideoResolution(ProxyObject).getResolution());
             }
             set
             {
-                ProxyObject.getCaptureParameterVideoResolution().setResolution(
+                ICaptureParameterProxy.getCaptureParameterVideoResolution(ProxyObject).setResolution(
                     VideoResolutionMap.Map.MapKeyToValue(value));
             }
         }

@@ -20,7 +20,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
         public IEnumerable<WhiteBalanceType> ListSupportedWhiteBalanceTypes()
         {
             foreach (WhiteBalanceTypeProxy proxy in
-                ProxyObject.getCaptureParameterWhiteBalance().listSupportedWhiteBalanceTypes())
+                ICaptureParameterProxy.getCaptureParameterWhiteBalance(ProxyObject).listSupportedWhiteBalanceTypes())
             {
                 // Every white balance type the device reports must appear in Fill to be
                 // translated.
@@ -29,7 +29,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
         }
         public bool IsSupported(WhiteBalanceType whiteBalanceType)
         {
-            return ProxyObject.getCaptureParameterWhiteBalance().isSupported(
+            return ICaptureParameterProxy.getCaptureParameterWhiteBalance(ProxyObject).isSupported(
                 WhiteBalanceMap.Map.MapKeyToValue(whiteBalanceType));
         }
         public WhiteBalanceType WhiteBalanceType
@@ -38,11 +38,11 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
             {
                 // Read from the device on every access; no local copy is kept.
                 return WhiteBalanceMap.Map.MapValueToKey(
-                    ProxyObject.getCaptureParameterWhiteBalance().getWhiteBalanceType());
+                    ICaptureParameterProxy.getCaptureParameterWhiteBalance(ProxyObject).getWhiteBalanceType());
             }
             set
             {
-                ProxyObject.getCaptureParameterWhiteBalance().setWhiteBalanceType(
+                ICaptureParameterProxy.getCaptureParameterWhiteBalance(ProxyObject).setWhiteBalanceType(
                     WhiteBalanceMap.Map.MapKeyToValue(value));
             }
         }
