@@ -802,12 +802,304 @@ internal class BrimetoBrasatecVisionPINVOKE {
   [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_new_IPanoramicCaptureParameterVector")]
   public static extern IntPtr new_IPanoramicCaptureParameterVector();
   // -- Vision.Wrapper: classes added beside the first commit's wrappers --
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_ICaptureProxy")]
+  public static extern void delete_ICaptureProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICaptureProxy_getCaptureType")]
+  public static extern int ICaptureProxy_getCaptureType(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICaptureProxy_clone")]
+  public static extern IntPtr ICaptureProxy_clone(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_ICaptureParameterVector")]
+  public static extern void delete_ICaptureParameterVector(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICaptureParameterVector_Add")]
+  public static extern void ICaptureParameterVector_Add(HandleRef self, HandleRef x);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_new_ICaptureParameterVector")]
+  public static extern IntPtr new_ICaptureParameterVector();
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_ResolutionVector")]
+  public static extern void delete_ResolutionVector(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ResolutionVector_size")]
+  public static extern uint ResolutionVector_size(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ResolutionVector_getitem")]
+  public static extern int ResolutionVector_getitem(HandleRef self, int index);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_PanoramaExposureModeVector")]
+  public static extern void delete_PanoramaExposureModeVector(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_PanoramaExposureModeVector_size")]
+  public static extern uint PanoramaExposureModeVector_size(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_PanoramaExposureModeVector_getitem")]
+  public static extern int PanoramaExposureModeVector_getitem(HandleRef self, int index);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_PanoramaResolutionVector")]
+  public static extern void delete_PanoramaResolutionVector(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_PanoramaResolutionVector_size")]
+  public static extern uint PanoramaResolutionVector_size(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_PanoramaResolutionVector_getitem")]
+  public static extern int PanoramaResolutionVector_getitem(HandleRef self, int index);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_ICaptureParameterVideoQualityProxy")]
+  public static extern void delete_ICaptureParameterVideoQualityProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICaptureParameterVideoQualityProxy_getVideoQuality")]
+  public static extern double ICaptureParameterVideoQualityProxy_getVideoQuality(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICaptureParameterVideoQualityProxy_setVideoQuality")]
+  public static extern void ICaptureParameterVideoQualityProxy_setVideoQuality(HandleRef self, double quality);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_ICaptureParameterVideoDigitalZoomProxy")]
+  public static extern void delete_ICaptureParameterVideoDigitalZoomProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICaptureParameterVideoDigitalZoomProxy_getNumberOfSteps")]
+  public static extern int ICaptureParameterVideoDigitalZoomProxy_getNumberOfSteps(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICaptureParameterVideoDigitalZoomProxy_getZoomStep")]
+  public static extern int ICaptureParameterVideoDigitalZoomProxy_getZoomStep(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICaptureParameterVideoDigitalZoomProxy_setZoomStep")]
+  public static extern void ICaptureParameterVideoDigitalZoomProxy_setZoomStep(HandleRef self, int zoomStep);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICaptureParameterVideoDigitalZoomProxy_getMagnification")]
+  public static extern double ICaptureParameterVideoDigitalZoomProxy_getMagnification(HandleRef self, int zoomStep);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_ICaptureParameterVideoResolutionProxy")]
+  public static extern void delete_ICaptureParameterVideoResolutionProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICaptureParameterVideoResolutionProxy_listSupportedResolutions")]
+  public static extern IntPtr ICaptureParameterVideoResolutionProxy_listSupportedResolutions(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICaptureParameterVideoResolutionProxy_isSupported")]
+  public static extern bool ICaptureParameterVideoResolutionProxy_isSupported(HandleRef self, int videoResolution);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICaptureParameterVideoResolutionProxy_getResolution")]
+  public static extern int ICaptureParameterVideoResolutionProxy_getResolution(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICaptureParameterVideoResolutionProxy_setResolution")]
+  public static extern void ICaptureParameterVideoResolutionProxy_setResolution(HandleRef self, int resolution);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_ICaptureParameterWhiteBalanceProxy")]
+  public static extern void delete_ICaptureParameterWhiteBalanceProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICaptureParameterWhiteBalanceProxy_listSupportedWhiteBalanceTypes")]
+  public static extern IntPtr ICaptureParameterWhiteBalanceProxy_listSupportedWhiteBalanceTypes(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICaptureParameterWhiteBalanceProxy_isSupported")]
+  public static extern bool ICaptureParameterWhiteBalanceProxy_isSupported(HandleRef self, int whiteBalanceType);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICaptureParameterWhiteBalanceProxy_getWhiteBalanceType")]
+  public static extern int ICaptureParameterWhiteBalanceProxy_getWhiteBalanceType(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICaptureParameterWhiteBalanceProxy_setWhiteBalanceType")]
+  public static extern void ICaptureParameterWhiteBalanceProxy_setWhiteBalanceType(HandleRef self, int whiteBalanceType);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_PanoramaUpdateEventProxy")]
+  public static extern void delete_PanoramaUpdateEventProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_PanoramaUpdateEventProxy_getCapture")]
+  public static extern IntPtr PanoramaUpdateEventProxy_getCapture(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_PanoramaUpdateEventProxy_getImageIndex")]
+  public static extern int PanoramaUpdateEventProxy_getImageIndex(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_PanoramaStateUpdateEventProxy")]
+  public static extern void delete_PanoramaStateUpdateEventProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_PanoramaStateUpdateEventProxy_getState")]
+  public static extern int PanoramaStateUpdateEventProxy_getState(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_PanoramaStatusUpdateEventProxy")]
+  public static extern void delete_PanoramaStatusUpdateEventProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_PanoramaStatusUpdateEventProxy_getEstimate")]
+  public static extern IntPtr PanoramaStatusUpdateEventProxy_getEstimate(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_IVideoStreamingUpdateListenerProxy")]
+  public static extern void delete_IVideoStreamingUpdateListenerProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IVideoStreamingUpdateListenerProxy_videoStreamingUpdate")]
+  public static extern void IVideoStreamingUpdateListenerProxy_videoStreamingUpdate(HandleRef self, HandleRef arg0);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_new_IVideoStreamingUpdateListenerProxy")]
+  public static extern IntPtr new_IVideoStreamingUpdateListenerProxy();
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IVideoStreamingUpdateListenerProxy_director_connect")]
+  public static extern void IVideoStreamingUpdateListenerProxy_director_connect(HandleRef self, IVideoStreamingUpdateListenerProxy.SwigDelegateIVideoStreamingUpdateListenerProxy_0 cb);
 
   // -- Common.Wrapper --
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_IBrasatecInterfaceProxy")]
+  public static extern void delete_IBrasatecInterfaceProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_ICommunicatorProxy")]
+  public static extern void delete_ICommunicatorProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_TimeEstimateProxy")]
+  public static extern void delete_TimeEstimateProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_TimeEstimateProxy_getTimeElapsed")]
+  public static extern double TimeEstimateProxy_getTimeElapsed(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_TimeEstimateProxy_getTimeRemaining")]
+  public static extern double TimeEstimateProxy_getTimeRemaining(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_TimeEstimateProxy_getPredictedDuration")]
+  public static extern double TimeEstimateProxy_getPredictedDuration(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_IFrameProxy")]
+  public static extern void delete_IFrameProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IFrameProxy_getFrameType")]
+  public static extern int IFrameProxy_getFrameType(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IFrameProxy_clone")]
+  public static extern IntPtr IFrameProxy_clone(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_IStreamingStateChangedListenerProxy")]
+  public static extern void delete_IStreamingStateChangedListenerProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IStreamingStateChangedListenerProxy_streamingStateChanged")]
+  public static extern void IStreamingStateChangedListenerProxy_streamingStateChanged(HandleRef self, HandleRef arg0);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_new_IStreamingStateChangedListenerProxy")]
+  public static extern IntPtr new_IStreamingStateChangedListenerProxy();
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IStreamingStateChangedListenerProxy_director_connect")]
+  public static extern void IStreamingStateChangedListenerProxy_director_connect(HandleRef self, Brimeto.Brasatec.DriverProxy.Common.Wrapper.IStreamingStateChangedListenerProxy.SwigDelegateIStreamingStateChangedListenerProxy_0 cb);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_StreamingStateChangedEventProxy")]
+  public static extern void delete_StreamingStateChangedEventProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_StreamingStateChangedEventProxy_getState")]
+  public static extern int StreamingStateChangedEventProxy_getState(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_ICalibrationContainerProxy")]
+  public static extern void delete_ICalibrationContainerProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICalibrationContainerProxy_getSteps")]
+  public static extern IntPtr ICalibrationContainerProxy_getSteps(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICalibrationContainerProxy_listSupportedCalibrationParameterTypes")]
+  public static extern IntPtr ICalibrationContainerProxy_listSupportedCalibrationParameterTypes(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICalibrationContainerProxy_createParameter")]
+  public static extern IntPtr ICalibrationContainerProxy_createParameter(HandleRef self, int type);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICalibrationContainerProxy_listSupportedCalibrationRequirementTypes")]
+  public static extern IntPtr ICalibrationContainerProxy_listSupportedCalibrationRequirementTypes(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICalibrationContainerProxy_getCalibrationRequirement")]
+  public static extern IntPtr ICalibrationContainerProxy_getCalibrationRequirement(HandleRef self, int type);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICalibrationContainerProxy_runCalibrationBlocking")]
+  public static extern void ICalibrationContainerProxy_runCalibrationBlocking(HandleRef self, HandleRef parameters);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICalibrationContainerProxy_addCalibrationStepChangedListener")]
+  public static extern void ICalibrationContainerProxy_addCalibrationStepChangedListener(HandleRef self, HandleRef listener);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICalibrationContainerProxy_removeCalibrationStepChangedListener")]
+  public static extern void ICalibrationContainerProxy_removeCalibrationStepChangedListener(HandleRef self, HandleRef listener);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_ICalibrationStepVector")]
+  public static extern void delete_ICalibrationStepVector(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICalibrationStepVector_size")]
+  public static extern uint ICalibrationStepVector_size(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICalibrationStepVector_getitem")]
+  public static extern IntPtr ICalibrationStepVector_getitem(HandleRef self, int index);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_ICalibrationStepProxy")]
+  public static extern void delete_ICalibrationStepProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICalibrationStepProxy_getName")]
+  public static extern string ICalibrationStepProxy_getName(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICalibrationStepProxy_getIndex")]
+  public static extern int ICalibrationStepProxy_getIndex(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_CalibrationParameterTypeVector")]
+  public static extern void delete_CalibrationParameterTypeVector(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_CalibrationParameterTypeVector_size")]
+  public static extern uint CalibrationParameterTypeVector_size(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_CalibrationParameterTypeVector_getitem")]
+  public static extern int CalibrationParameterTypeVector_getitem(HandleRef self, int index);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_CalibrationRequirementTypeVector")]
+  public static extern void delete_CalibrationRequirementTypeVector(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_CalibrationRequirementTypeVector_size")]
+  public static extern uint CalibrationRequirementTypeVector_size(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_CalibrationRequirementTypeVector_getitem")]
+  public static extern int CalibrationRequirementTypeVector_getitem(HandleRef self, int index);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_ICalibrationParameterProxy")]
+  public static extern void delete_ICalibrationParameterProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICalibrationParameterProxy_getType")]
+  public static extern int ICalibrationParameterProxy_getType(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_ICalibrationParameterVector")]
+  public static extern void delete_ICalibrationParameterVector(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICalibrationParameterVector_Add")]
+  public static extern void ICalibrationParameterVector_Add(HandleRef self, HandleRef x);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_new_ICalibrationParameterVector")]
+  public static extern IntPtr new_ICalibrationParameterVector();
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_ICalibrationRequirementProxy")]
+  public static extern void delete_ICalibrationRequirementProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICalibrationRequirementProxy_getType")]
+  public static extern int ICalibrationRequirementProxy_getType(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_ICalibrationStepChangedListenerProxy")]
+  public static extern void delete_ICalibrationStepChangedListenerProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICalibrationStepChangedListenerProxy_calibrationStepChanged")]
+  public static extern void ICalibrationStepChangedListenerProxy_calibrationStepChanged(HandleRef self, HandleRef arg0);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_new_ICalibrationStepChangedListenerProxy")]
+  public static extern IntPtr new_ICalibrationStepChangedListenerProxy();
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICalibrationStepChangedListenerProxy_director_connect")]
+  public static extern void ICalibrationStepChangedListenerProxy_director_connect(HandleRef self, Brimeto.Brasatec.DriverProxy.Common.Wrapper.ICalibrationStepChangedListenerProxy.SwigDelegateICalibrationStepChangedListenerProxy_0 cb);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_CalibrationStepChangedEventProxy")]
+  public static extern void delete_CalibrationStepChangedEventProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_CalibrationStepChangedEventProxy_getStep")]
+  public static extern IntPtr CalibrationStepChangedEventProxy_getStep(HandleRef self);
 
   // -- Common.Wrapper: sensor --
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_new_ISensorProxy")]
+  public static extern IntPtr new_ISensorProxy();
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_ISensorProxy")]
+  public static extern void delete_ISensorProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ISensorProxy_connect")]
+  public static extern void ISensorProxy_connect(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ISensorProxy_disconnect")]
+  public static extern void ISensorProxy_disconnect(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ISensorProxy_getInterface")]
+  public static extern IntPtr ISensorProxy_getInterface(HandleRef self, int type);
 
   // -- ContractsProxy.Wrapper --
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_ICameraPropertyProxy")]
+  public static extern void delete_ICameraPropertyProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICameraPropertyProxy_getPixelSize")]
+  public static extern double ICameraPropertyProxy_getPixelSize(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_IExtrinsicCameraRelativeToTelescopeImagePropertyProxy")]
+  public static extern void delete_IExtrinsicCameraRelativeToTelescopeImagePropertyProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraPositionX")]
+  public static extern double IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraPositionX(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraPositionY")]
+  public static extern double IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraPositionY(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraPositionZ")]
+  public static extern double IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraPositionZ(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraRotationX")]
+  public static extern double IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraRotationX(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraRotationY")]
+  public static extern double IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraRotationY(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraRotationZ")]
+  public static extern double IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getCameraRotationZ(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getHorizontalTrackerOffset")]
+  public static extern double IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getHorizontalTrackerOffset(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getVerticalTrackerOffset")]
+  public static extern double IExtrinsicCameraRelativeToTelescopeImagePropertyProxy_getVerticalTrackerOffset(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_IExtrinsicEdmRelativeToTelescopeImagePropertyProxy")]
+  public static extern void delete_IExtrinsicEdmRelativeToTelescopeImagePropertyProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicEdmRelativeToTelescopeImagePropertyProxy_getEdmPositionX")]
+  public static extern double IExtrinsicEdmRelativeToTelescopeImagePropertyProxy_getEdmPositionX(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicEdmRelativeToTelescopeImagePropertyProxy_getEdmPositionY")]
+  public static extern double IExtrinsicEdmRelativeToTelescopeImagePropertyProxy_getEdmPositionY(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicEdmRelativeToTelescopeImagePropertyProxy_getEdmPositionZ")]
+  public static extern double IExtrinsicEdmRelativeToTelescopeImagePropertyProxy_getEdmPositionZ(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicEdmRelativeToTelescopeImagePropertyProxy_getEdmRotationX")]
+  public static extern double IExtrinsicEdmRelativeToTelescopeImagePropertyProxy_getEdmRotationX(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicEdmRelativeToTelescopeImagePropertyProxy_getEdmRotationY")]
+  public static extern double IExtrinsicEdmRelativeToTelescopeImagePropertyProxy_getEdmRotationY(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicEdmRelativeToTelescopeImagePropertyProxy_getEdmRotationZ")]
+  public static extern double IExtrinsicEdmRelativeToTelescopeImagePropertyProxy_getEdmRotationZ(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy")]
+  public static extern void delete_IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getPositionX")]
+  public static extern double IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getPositionX(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getPositionY")]
+  public static extern double IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getPositionY(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getPositionZ")]
+  public static extern double IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getPositionZ(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getRotationX")]
+  public static extern double IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getRotationX(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getRotationY")]
+  public static extern double IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getRotationY(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getRotationZ")]
+  public static extern double IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getRotationZ(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getTrunnion")]
+  public static extern double IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getTrunnion(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_IIntrinsicDistortionImagePropertyProxy")]
+  public static extern void delete_IIntrinsicDistortionImagePropertyProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IIntrinsicDistortionImagePropertyProxy_getLens")]
+  public static extern int IIntrinsicDistortionImagePropertyProxy_getLens(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IIntrinsicDistortionImagePropertyProxy_getAngularMagnification")]
+  public static extern double IIntrinsicDistortionImagePropertyProxy_getAngularMagnification(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IIntrinsicDistortionImagePropertyProxy_getSymmetric2")]
+  public static extern double IIntrinsicDistortionImagePropertyProxy_getSymmetric2(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IIntrinsicDistortionImagePropertyProxy_getSymmetric4")]
+  public static extern double IIntrinsicDistortionImagePropertyProxy_getSymmetric4(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IIntrinsicDistortionImagePropertyProxy_getSymmetric6")]
+  public static extern double IIntrinsicDistortionImagePropertyProxy_getSymmetric6(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IIntrinsicDistortionImagePropertyProxy_getSymmetric8")]
+  public static extern double IIntrinsicDistortionImagePropertyProxy_getSymmetric8(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IIntrinsicDistortionImagePropertyProxy_getAsymmetricRow")]
+  public static extern double IIntrinsicDistortionImagePropertyProxy_getAsymmetricRow(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IIntrinsicDistortionImagePropertyProxy_getAsymmetricCol")]
+  public static extern double IIntrinsicDistortionImagePropertyProxy_getAsymmetricCol(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_IIntrinsicCroppingPropertyProxy")]
+  public static extern void delete_IIntrinsicCroppingPropertyProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IIntrinsicCroppingPropertyProxy_getImageWidth")]
+  public static extern int IIntrinsicCroppingPropertyProxy_getImageWidth(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IIntrinsicCroppingPropertyProxy_getImageHeight")]
+  public static extern int IIntrinsicCroppingPropertyProxy_getImageHeight(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IIntrinsicCroppingPropertyProxy_getSourceColumnInPixel")]
+  public static extern int IIntrinsicCroppingPropertyProxy_getSourceColumnInPixel(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IIntrinsicCroppingPropertyProxy_getSourceRowInPixel")]
+  public static extern int IIntrinsicCroppingPropertyProxy_getSourceRowInPixel(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IIntrinsicCroppingPropertyProxy_getSourceWidthInPixel")]
+  public static extern int IIntrinsicCroppingPropertyProxy_getSourceWidthInPixel(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IIntrinsicCroppingPropertyProxy_getSourceHeightInPixel")]
+  public static extern int IIntrinsicCroppingPropertyProxy_getSourceHeightInPixel(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_IIntrinsicImagePropertyProxy")]
+  public static extern void delete_IIntrinsicImagePropertyProxy(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IIntrinsicImagePropertyProxy_getWidthInPixel")]
+  public static extern int IIntrinsicImagePropertyProxy_getWidthInPixel(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IIntrinsicImagePropertyProxy_getHeightInPixel")]
+  public static extern int IIntrinsicImagePropertyProxy_getHeightInPixel(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IIntrinsicImagePropertyProxy_getPrincipalDistanceInPixel")]
+  public static extern double IIntrinsicImagePropertyProxy_getPrincipalDistanceInPixel(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IIntrinsicImagePropertyProxy_getPrincipalPointColumnInPixel")]
+  public static extern double IIntrinsicImagePropertyProxy_getPrincipalPointColumnInPixel(HandleRef self);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_IIntrinsicImagePropertyProxy_getPrincipalPointRowInPixel")]
+  public static extern double IIntrinsicImagePropertyProxy_getPrincipalPointRowInPixel(HandleRef self);
 }
 
 }

@@ -5,7 +5,6 @@ using Brimeto.Brasatec.DriverProxy.Common.Bridge;
 using Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Image;
 using Brimeto.Brasatec.DriverProxy.Vision.Wrapper;
 using Brimeto.Brasatec.Interfaces.Vision.CaptureParameter;
-using Brimeto.Brasatec.Interfaces.Vision.Divergence;
 using Brimeto.Brasatec.Interfaces.Vision.Image;
 
 namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Camera

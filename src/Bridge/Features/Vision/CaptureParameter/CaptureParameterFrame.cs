@@ -9,7 +9,6 @@ using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
 using Brimeto.Brasatec.DriverProxy.Vision.Wrapper;
 using Brimeto.Brasatec.Interfaces;
 using Brimeto.Brasatec.Interfaces.Utilities.Frame;
-using Brimeto.Brasatec.Interfaces.Utilities.Types;
 using Brimeto.Brasatec.Interfaces.Vision;
 using Brimeto.Brasatec.Interfaces.Vision.CaptureParameter;
 using IDisposable = Brimeto.Brasatec.Interfaces.IDisposable;

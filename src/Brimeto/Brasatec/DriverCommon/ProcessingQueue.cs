@@ -1,0 +1,120 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Threading;
+
+namespace Brimeto.Brasatec.DriverCommon
+{
+    /// <summary>
+    /// Hands queued items one at a time, in order, to DoWork on a background worker thread. At
+    /// most MaxQueueSize items wait; when full, the oldest waiting item is dropped.
+    /// </summary>
+    public class ProcessingQueue<T>
+    {
+        /// <summary>
+        /// How long the worker waits for new work before it ends; the next item starts a new one.
+        /// </summary>
+        private static readonly TimeSpan IdleTimeout = TimeSpan.FromSeconds(1);
+
+        private readonly object _lock = new object();
+        private readonly Queue<T> _queue = new Queue<T>();
+        private int _maxQueueSize = int.MaxValue;
+        private bool _workerRunning;
+
+        public event EventHandler<ProcessingQueueEventArgs<T>> DoWork;
+
+        /// <summary>
+        /// Number of items that may wait (at least 1; unbounded by default). Lowering it drops
+        /// the oldest waiting items at once.
+        /// </summary>
+        public int MaxQueueSize
+        {
+            get
+            {
+                lock (_lock)
+                {
+                    return _maxQueueSize;
+                }
+            }
+            set
+            {
+                if (value < 1)
+                {
+                    throw new ArgumentOutOfRangeException(nameof(value), value, "MaxQueueSize must be at least 1.");
+                }
+
+                lock (_lock)
+                {
+                    _maxQueueSize = value;
+                    DropOldest();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Queues the item and starts the worker if none is running.
+        /// </summary>
+        public void QueueForWork(T work)
+        {
+            lock (_lock)
+            {
+                _queue.Enqueue(work);
+                DropOldest();
+
+                if (_workerRunning)
+                {
+                    Monitor.Pulse(_lock);
+                }
+                else
+                {
+                    _workerRunning = true;
+                    Thread worker = new Thread(Work);
+                    worker.IsBackground = true;
+                    worker.Name = "ProcessingQueue<" + typeof(T).Name + ">";
+                    worker.Start();
+                }
+            }
+        }
+
+        private void DropOldest()
+        {
+            while (_queue.Count > _maxQueueSize)
+            {
+                _queue.Dequeue();
+            }
+        }
+
+        private void Work()
+        {
+            while (true)
+            {
+                T work;
+                lock (_lock)
+                {
+                    if (_queue.Count == 0)
+                    {
+                        Monitor.Wait(_lock, IdleTimeout);
+                    }
+
+                    if (_queue.Count == 0)
+                    {
+                        _workerRunning = false;
+                        return;
+                    }
+
+                    work = _queue.Dequeue();
+                }
+
+                // A failing handler must not end the worker; the items after it still run.
+                try
+                {
+                    DoWork?.Invoke(this, new ProcessingQueueEventArgs<T>(work));
+                }
+                catch (Exception e)
+                {
+                    Trace.TraceError("ProcessingQueue<{0}>.DoWork: {1}", typeof(T).FullName, e);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace Brimeto.Brasatec.Interfaces.Calibration
+{
+    /// <summary>
+    /// A condition that must hold before a calibration can run.
+    /// </summary>
+    public interface ICalibrationRequirement
+    {
+    }
+}

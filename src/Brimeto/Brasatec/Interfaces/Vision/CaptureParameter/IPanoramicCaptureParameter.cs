@@ -1,0 +1,9 @@
+namespace Brimeto.Brasatec.Interfaces.Vision.CaptureParameter
+{
+    /// <summary>
+    /// A capture parameter that panorama capture accepts.
+    /// </summary>
+    public interface IPanoramicCaptureParameter : ICaptureParameter
+    {
+    }
+}
