@@ -16,11 +16,6 @@ namespace Brimeto.Brasatec.DriverCommon
         /// </summary>
         public static IAsyncResult BeginMethod(Action method, AsyncCallback callback, object state)
         {
-            if (method == null)
-            {
-                throw new ArgumentNullException(nameof(method));
-            }
-
             return WithCallback(Task.Factory.StartNew(s => method(), state, CancellationToken.None, TaskCreationOptions.None, TaskScheduler.Default), callback);
         }
 
@@ -29,11 +24,6 @@ namespace Brimeto.Brasatec.DriverCommon
         /// </summary>
         public static IAsyncResult BeginMethod<TResult>(Func<TResult> method, AsyncCallback callback, object state)
         {
-            if (method == null)
-            {
-                throw new ArgumentNullException(nameof(method));
-            }
-
             return WithCallback(Task.Factory.StartNew(s => method(), state, CancellationToken.None, TaskCreationOptions.None, TaskScheduler.Default), callback);
         }
 
@@ -42,11 +32,6 @@ namespace Brimeto.Brasatec.DriverCommon
         /// </summary>
         public static IAsyncResult BeginMethod<TArg>(Action<TArg> method, TArg argument, AsyncCallback callback, object state)
         {
-            if (method == null)
-            {
-                throw new ArgumentNullException(nameof(method));
-            }
-
             return BeginMethod(() => method(argument), callback, state);
         }
 

@@ -28,16 +28,10 @@ namespace Brimeto.ContractsProxy.Bridge
         protected abstract void Fill();
 
         /// <summary>
-        /// Adds a pair; each key and each value may appear once, so that both directions are
-        /// unique.
+        /// Adds a pair; each key and each value may appear once.
         /// </summary>
         protected void Add(TKey key, TValue value)
         {
-            if (_keyToValue.ContainsKey(key) || _valueToKey.ContainsKey(value))
-            {
-                throw new ArgumentException("The key or the value is already mapped in " + typeof(TSelf).Name + ".");
-            }
-
             _keyToValue.Add(key, value);
             _valueToKey.Add(value, key);
         }

@@ -20,19 +20,6 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
         /// </summary>
         public ListenerBridgeContainer(ProxySensor sensor, Action<TListener> addListener, Action<TListener> removeListener)
         {
-            if (sensor == null)
-            {
-                throw new ArgumentNullException(nameof(sensor));
-            }
-            if (addListener == null)
-            {
-                throw new ArgumentNullException(nameof(addListener));
-            }
-            if (removeListener == null)
-            {
-                throw new ArgumentNullException(nameof(removeListener));
-            }
-
             _sensor = sensor;
             _addListener = addListener;
             _removeListener = removeListener;
