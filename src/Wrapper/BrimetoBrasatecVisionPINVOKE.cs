@@ -1002,6 +1002,8 @@ internal class BrimetoBrasatecVisionPINVOKE {
   public static extern void ISensorProxy_disconnect(HandleRef self);
   [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ISensorProxy_getInterface")]
   public static extern IntPtr ISensorProxy_getInterface(HandleRef self, int type);
+  [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ISensorProxy_getCalibrationContainer")]
+  public static extern IntPtr ISensorProxy_getCalibrationContainer(HandleRef self, int type);
 
   // -- ContractsProxy.Wrapper --
   [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_ICameraPropertyProxy")]

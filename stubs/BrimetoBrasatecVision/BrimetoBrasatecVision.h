@@ -576,7 +576,7 @@ struct ICalibrationContainer {
   Sensor& sensor;
   std::mutex mutex;
   std::vector<ICalibrationStep> steps;
-  IntVector parameterTypes{CPT_IgnoreWarning, CPT_CameraInformation};
+  IntVector parameterTypes{CPT_IgnoreWarning};   // the kinds a run accepts
   IntVector requirementTypes;                // none
   std::vector<ICalibrationRequirement> requirements;
   bool running = false;

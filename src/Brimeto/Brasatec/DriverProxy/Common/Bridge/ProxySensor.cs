@@ -68,6 +68,39 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
         }
 
         /// <summary>
+        /// Returns the camera's automatic calibration.
+        /// </summary>
+        /// <exception cref="NotConnectedException">The sensor is not connected.</exception>
+        public Interfaces.Vision.Calibration.CameraCalibrationAutomatic GetCameraCalibrationAutomatic()
+        {
+            return new TotalStation.Bridge.Features.Calibration.CameraCalibrationAutomatic(this,
+                GetCalibrationContainerProxy(CalibrationContainerTypeProxy.CCT_CameraCalibrationAutomatic));
+        }
+
+        /// <summary>
+        /// Returns the reset of the camera's calibration to its factory values.
+        /// </summary>
+        /// <exception cref="NotConnectedException">The sensor is not connected.</exception>
+        public Interfaces.Vision.Calibration.CameraCalibrationReset GetCameraCalibrationReset()
+        {
+            return new TotalStation.Bridge.Features.Calibration.CameraCalibrationReset(this,
+                GetCalibrationContainerProxy(CalibrationContainerTypeProxy.CCT_CameraCalibrationReset));
+        }
+
+        private ICalibrationContainerProxy GetCalibrationContainerProxy(CalibrationContainerTypeProxy type)
+        {
+            lock (_connectionLock)
+            {
+                if (ConnectionState != ConnectionState.Connected)
+                {
+                    throw new NotConnectedException();
+                }
+
+                return _sensorProxy.getCalibrationContainer(type);
+            }
+        }
+
+        /// <summary>
         /// Runs the action on the sensor's event thread, after the actions queued before it.
         /// </summary>
         internal void InvokeOnEventThread(Action action)

@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using Brimeto.Brasatec.DriverProxy.Vision.Wrapper;
 
 /// <summary>
-/// The native sensor: connects, disconnects and hands out its interfaces.
+/// The native sensor: connects, disconnects and hands out its interfaces and calibration containers.
 /// </summary>
 public class ISensorProxy : IDisposable {
   private HandleRef swigCPtr;
@@ -60,6 +60,16 @@ public class ISensorProxy : IDisposable {
   public virtual IBrasatecInterfaceProxy getInterface(InterfaceTypeProxy type) {
     IntPtr cPtr = BrimetoBrasatecVisionPINVOKE.ISensorProxy_getInterface(swigCPtr, (int)type);
     IBrasatecInterfaceProxy ret = (cPtr == IntPtr.Zero) ? null : new IBrasatecInterfaceProxy(cPtr, false);
+    if (BrimetoBrasatecVisionPINVOKE.SWIGPendingException.Pending) throw BrimetoBrasatecVisionPINVOKE.SWIGPendingException.Retrieve();
+    return ret;
+  }
+
+  /// <summary>
+  /// Non-owning: the container belongs to the sensor. Zero (e.g. while disconnected) maps to null.
+  /// </summary>
+  public virtual ICalibrationContainerProxy getCalibrationContainer(CalibrationContainerTypeProxy type) {
+    IntPtr cPtr = BrimetoBrasatecVisionPINVOKE.ISensorProxy_getCalibrationContainer(swigCPtr, (int)type);
+    ICalibrationContainerProxy ret = (cPtr == IntPtr.Zero) ? null : new ICalibrationContainerProxy(cPtr, false);
     if (BrimetoBrasatecVisionPINVOKE.SWIGPendingException.Pending) throw BrimetoBrasatecVisionPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }

@@ -19,6 +19,18 @@ namespace Brimeto.Brasatec.DriverProxy.TotalStation.Bridge.Features.Calibration
         private readonly ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>
             _calibrationStepChangedListenerBridgeContainer;
 
+        /// <summary>
+        /// Wraps the sensor's calibration container; step events reach their handlers through
+        /// proxySensor's event thread.
+        /// </summary>
+        public CameraCalibrationReset(ProxySensor proxySensor, ICalibrationContainerProxy calibrationContainerProxy)
+        {
+            _proxy = ICameraCalibrationResetProxy.getCameraCalibrationReset(calibrationContainerProxy);
+            _stepMapper = new StepMapper();
+            _calibrationStepChangedListenerBridgeContainer = new ListenerBridgeContainer<CalibrationStepChangedEventArgs, CalibrationStepChangedListener>(
+                proxySensor, _proxy.addCalibrationStepChangedListener, _proxy.removeCalibrationStepChangedListener);
+        }
+
         public sealed override IEnumerable<ICalibrationStep> Steps
         {
             get
