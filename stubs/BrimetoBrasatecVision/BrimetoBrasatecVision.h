@@ -538,7 +538,7 @@ struct ICameraFeatureFocus : ICameraFeature {
   ListenerList<FocusStateChangedEvent> stateListeners;
   ListenerList<FocusChangedEvent> distanceListeners;
   ListenerList<FocusModeChangedEvent> modeListeners;
-  Worker worker;
+  std::mutex motion;                         // held by a move: the motor runs one move at a time
   explicit ICameraFeatureFocus(ICamera& c);  // from the camera's spec (Camera.cpp)
   // Focus.cpp
   void setFocusMode(int mode);
