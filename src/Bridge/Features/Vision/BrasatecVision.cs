@@ -238,7 +238,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision
             // 0x4D42 is written little-endian as the ASCII signature "BM" that identifies a BMP
             // file.
             bitmapHeader.bfType = (short)0x4D42;
-            bitmapHeader.bfSize = Marshal.SizeOf(typeof(BITMAPFILEHEADER));
+            bitmapHeader.bfSize = Marshal.SizeOf(typeof(BITMAPFILEHEADER)) + Marshal.SizeOf(typeof(BITMAPINFOHEADER)) + width * height * 4;
             bitmapHeader.bfReserved1 = 0;
             bitmapHeader.bfReserved2 = 0;
             bitmapHeader.bfOffBits = Marshal.SizeOf(typeof(BITMAPFILEHEADER)) + Marshal.SizeOf(typeof(BITMAPINFOHEADER));
