@@ -14,8 +14,8 @@ internal class BrimetoBrasatecVisionPINVOKE {
 
   private static readonly ExceptionDelegate applicationDelegate = message => SWIGPendingException.Set(new ApplicationException(message));
   private static readonly ExceptionDelegate argumentDelegate = message => SWIGPendingException.Set(new ArgumentException(message));
-  private static readonly ExceptionDelegate argumentNullDelegate = message => SWIGPendingException.Set(new ArgumentNullException(message));
-  private static readonly ExceptionDelegate argumentOutOfRangeDelegate = message => SWIGPendingException.Set(new ArgumentOutOfRangeException(message));
+  private static readonly ExceptionDelegate argumentNullDelegate = message => SWIGPendingException.Set(new ArgumentNullException(null, message));
+  private static readonly ExceptionDelegate argumentOutOfRangeDelegate = message => SWIGPendingException.Set(new ArgumentOutOfRangeException(null, message));
   private static readonly ExceptionDelegate invalidOperationDelegate = message => SWIGPendingException.Set(new InvalidOperationException(message));
 
   [DllImport("BrimetoBrasatecVision", EntryPoint="SWIGRegisterExceptionCallbacks_BrimetoBrasatecVision")]

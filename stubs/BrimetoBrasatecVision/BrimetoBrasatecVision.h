@@ -259,7 +259,7 @@ CAPTURE_PARAMETER(ICaptureParameterBrightnessReferenceWindow, IImageCaptureParam
 CAPTURE_PARAMETER(ICaptureParameterDynamicRange, IImageCaptureParameter, CPT_DynamicRange) { IntVector supported{DR_LOW, DR_HIGH}; int value = DR_LOW; };
 CAPTURE_PARAMETER(ICaptureParameterImageFormat, IImageCaptureParameter, CPT_ImageFormat) {
   IntVector supported;
-  ClonePtr<IImageFormat> format, defaultFormat;                // format is null until set
+  ClonePtr<IImageFormat> format, defaultFormat;                // format starts as a copy of the default
   std::vector<std::shared_ptr<IImageFormat>> replaced;         // kept alive: managed may still point at them
   const IImageFormat& effective() const { return format.get() ? *format.get() : *defaultFormat.get(); }
 };
@@ -274,8 +274,8 @@ CAPTURE_PARAMETER(ICaptureParameterVideoDigitalZoom, IVideoCaptureParameter, CPT
 CAPTURE_PARAMETER(ICaptureParameterVideoQuality, IVideoCaptureParameter, CPT_VideoQuality) { double value = 80; };   // 0..100
 CAPTURE_PARAMETER(ICaptureParameterVideoResolution, IVideoCaptureParameter, CPT_VideoResolution) { IntVector supported; int value = R_VGA; };
 CAPTURE_PARAMETER(ICaptureParameterFrame, IPanoramicCaptureParameter, CPT_Frame) {
-  IntVector frameTypes{FT_Rectangle, FT_FullDome};
-  ClonePtr<IFrame> frame, defaultFrame;                        // frame is null until set
+  IntVector frameTypes;
+  ClonePtr<IFrame> frame, defaultFrame;                        // frame starts as a copy of the default
   std::vector<std::shared_ptr<IFrame>> replaced;
   const IFrame& effective() const { return frame.get() ? *frame.get() : *defaultFrame.get(); }
 };
@@ -459,6 +459,7 @@ struct CameraSpec {
   IntVector features;                        // CameraFeatureType values
   IntVector imageResolutions; int imageResolution;
   IntVector imageFormats;                    // ImageFormatType values a capture can be encoded in
+  IntVector frameTypes;                      // FrameType values a panorama can cover
   IntVector videoResolutions; int videoResolution;
   IntVector frameRates; int frameRate;       // fps
   std::vector<double> opticalZoom;           // magnification of each optical zoom step (index = step)

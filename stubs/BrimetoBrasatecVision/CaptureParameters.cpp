@@ -25,6 +25,7 @@ ICaptureParameter* ICameraFeature::createCaptureParameter(int type) const {
       auto* p = new ICaptureParameterImageFormat;
       p->supported = s.imageFormats;
       p->defaultFormat.reset(new IImageFormatJpeg);
+      p->format = p->defaultFormat;
       return p;
     }
     case CPT_ImageResolution: {
@@ -40,7 +41,9 @@ ICaptureParameter* ICameraFeature::createCaptureParameter(int type) const {
     }
     case CPT_Frame: {
       auto* p = new ICaptureParameterFrame;
+      p->frameTypes = s.frameTypes;
       p->defaultFrame.reset(newFrame(FT_Rectangle));
+      p->frame = p->defaultFrame;
       return p;
     }
     case CPT_FrameRateMaximum: {
@@ -151,7 +154,8 @@ IS_SUPPORTED_ENTRY(ICaptureParameterWhiteBalanceProxy, ICaptureParameterWhiteBal
 GETTER_ENTRY(int, ICaptureParameterWhiteBalanceProxy_getWhiteBalanceType, ICaptureParameterWhiteBalance, o.value)
 SETTER_ENTRY(int, ICaptureParameterWhiteBalanceProxy_setWhiteBalanceType, ICaptureParameterWhiteBalance, setChoice(o.supported, o.value, v, "White balance type"))
 
-// Image format: current (null until set) and default are the parameter's own; set stores a copy.
+// Image format: current and default are the parameter's own; set stores a copy. Changes made through
+// the current one (getImageFormat) apply at once; setting it again is a no-op.
 GETTER_ENTRY(void*, ICaptureParameterImageFormatProxy_listSupportedImageFormatTypes, ICaptureParameterImageFormat, new IntVector(o.supported))
 IS_SUPPORTED_ENTRY(ICaptureParameterImageFormatProxy, ICaptureParameterImageFormat)
 EXPORT void* CSharp_ICaptureParameterImageFormatProxy_createImageFormat(void* self, int type) {
@@ -220,7 +224,7 @@ IS_SUPPORTED_ENTRY(ICaptureParameterPanoramaResolutionProxy, ICaptureParameterPa
 GETTER_ENTRY(int, ICaptureParameterPanoramaResolutionProxy_getResolution, ICaptureParameterPanoramaResolution, o.value)
 SETTER_ENTRY(int, ICaptureParameterPanoramaResolutionProxy_setResolution, ICaptureParameterPanoramaResolution, setChoice(o.supported, o.value, v, "Panorama resolution"))
 
-// Frame: current (null until set) and default are the parameter's own; set stores a copy.
+// Frame: current and default are the parameter's own; set stores a copy (setting the current one is a no-op).
 GETTER_ENTRY(void*, ICaptureParameterFrameProxy_listAllFrameTypes, ICaptureParameterFrame, new IntVector(o.frameTypes))
 EXPORT void* CSharp_ICaptureParameterFrameProxy_createFrame(void* self, int type) {
   return guarded<void*>(nullptr, [&] {

@@ -14,7 +14,8 @@ static CameraSpec overviewCamera() {
   s.features = {CFT_Image, CFT_Video, CFT_Panorama, CFT_Focus};
   s.imageResolutions = {R_FiveMP, R_QXGA, R_XGA, R_VGA, R_XGA4TH, R_QVGA320x240};
   s.imageResolution = R_XGA;
-  s.imageFormats = {IFT_Jpeg, IFT_Bmp};
+  s.imageFormats = {IFT_Jpeg, IFT_Bmp, IFT_RgbaPixels32NoHeader};
+  s.frameTypes = {FT_Rectangle, FT_FullDome};
   s.videoResolutions = {R_HD_1280_720, R_HD_960_540, R_WVGA752x480, R_VGA, R_QVGA320x240};
   s.videoResolution = R_VGA;
   s.frameRates = {5, 10, 15, 20, 25, 30};
@@ -39,7 +40,8 @@ static CameraSpec overviewCamera() {
   return s;
 }
 
-// The camera looking through the telescope: image and focus, optical zoom in four steps.
+// The camera looking through the telescope: image, panorama (rectangular frames only) and focus,
+// optical zoom in four steps.
 static CameraSpec teleCamera() {
   CameraSpec s{};
   s.info = CI_Tele;
@@ -48,10 +50,11 @@ static CameraSpec teleCamera() {
   s.serialNumber = "TLC-24-00652";
   s.calibrationDate = "2024-03-18";
   s.lens = "Telescope 230 mm";
-  s.features = {CFT_Image, CFT_Focus};
+  s.features = {CFT_Image, CFT_Panorama, CFT_Focus};
   s.imageResolutions = {R_FiveMP, R_QXGA, R_XGA, R_XGA4TH, R_XGA16TH};
   s.imageResolution = R_XGA;
   s.imageFormats = {IFT_Jpeg, IFT_Bmp};
+  s.frameTypes = {FT_Rectangle};
   s.videoResolution = R_VGA;
   s.frameRate = 15;
   s.opticalZoom = {1.0, 2.0, 4.0, 8.0};
