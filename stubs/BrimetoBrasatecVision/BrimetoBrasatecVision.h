@@ -12,9 +12,9 @@
 //   CaptureParameters.cpp the 16 capture-parameter kinds, image formats, frames
 //   Vectors.cpp           the vector classes
 //   Capture.cpp           image capture (BMP by own code, JPEG by libjpeg), captures, the other imaging
-//                         properties, ImagePropertyContainer, contract properties, image update events
+//                         properties, ImagePropertyContainer, contract properties, getImageCalibration
 //   Focus.cpp             the focus motor, its listeners and events
-//   Video.cpp             the video stream thread, its listeners and events, getImageCalibration
+//   Video.cpp             the video stream thread, its listeners and events
 //   Panorama.cpp          the panorama run, estimates, its listeners and events
 //   Decoder.cpp           the H.264 decoder (libavcodec); defines createFrameDecoder
 //   Calibration.cpp       the calibration containers' entries, steps, parameters and step events
@@ -498,6 +498,18 @@ struct ICameraFeatureImage : ICameraFeature {
   explicit ICameraFeatureImage(ICamera& c) : ICameraFeature(c, CFT_Image) {}
   IImageCapture* captureImage(const ICaptureParameterVector* parameters);   // Capture.cpp; null = defaults
 };
+// Capture.cpp: the camera of `feature` takes one image with `parameters` (a set resolveParameters made
+// for that feature) and returns it NEW. Size: the set's ImageResolution, else its VideoResolution, else
+// the camera's default image resolution. Pixels: a fixed simulated scene seen through the camera's optics
+// and the set's OpticalZoom and VideoDigitalZoom, exposed on its BrightnessReferenceWindow at its
+// Brightness, with its WhiteBalance, DynamicRange and Sharpness. Encoded in its ImageFormat (BMP or JPEG),
+// else as JPEG at its VideoQuality (else 85). Time stamp: now. Properties: the camera's calibration for
+// this image, CameraID, Orientation, Flip, the parameters' WhiteBalance, zoom steps and JPEG quality, and
+// the focus distance as SlopeDistance. The camera points horizontalAngle (clockwise) and verticalAngle (up
+// from the horizon) away from the instrument's zero direction, in radians; TelescopeRelativeToInstrument
+// records them. captureImage, video frames and panorama images all come from here.
+IImageCapture* takeImageCapture(const ICameraFeature& feature, const ParameterSet& parameters,
+                                double horizontalAngle = 0, double verticalAngle = 0);
 struct ICameraFeatureVideo : ICameraFeature {
   std::mutex mutex;
   int streamingState = SS_Stopped;
@@ -511,7 +523,7 @@ struct ICameraFeatureVideo : ICameraFeature {
   void startVideo(const ICaptureParameterVector* parameters);
   void changeVideo(const ICaptureParameterVector* parameters);
   void stopVideo();
-  ImagePropertyContainer* getImageCalibration(double horizontalAngle, double verticalAngle);
+  ImagePropertyContainer* getImageCalibration(double horizontalAngle, double verticalAngle);   // Capture.cpp
 };
 struct ICameraFeaturePanorama : ICameraFeature {
   std::mutex mutex;
