@@ -518,6 +518,7 @@ struct ICameraFeatureVideo : ICameraFeature {
   ICommunicator* communicator = nullptr;     // borrowed
   ListenerList<VideoStreamingUpdateEvent> frameListeners;
   ListenerList<StreamingStateChangedEvent> stateListeners;
+  std::mutex control;                        // held by start and stop: one at a time
   Worker worker;                             // last: stops before the rest goes
   explicit ICameraFeatureVideo(ICamera& c) : ICameraFeature(c, CFT_Video) {}
   // Video.cpp
@@ -566,7 +567,7 @@ struct ICamera {
                                              // CameraSpecs, Intrinsic, Distortion, CameraRelativeToTelescope
   std::map<int, std::unique_ptr<ICameraFeature>> features;
   ICamera(Sensor& s, const CameraSpec& spec);   // Camera.cpp
-  virtual ~ICamera() = default;
+  virtual ~ICamera() { features.erase(CFT_Video); features.erase(CFT_Panorama); }   // their threads read the focus feature
   ICameraFeature* feature(int type) const { auto i = features.find(type); return i == features.end() ? nullptr : i->second.get(); }
 };
 
