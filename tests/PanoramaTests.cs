@@ -1,0 +1,175 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using Brimeto.Brasatec.DriverProxy.Common.Bridge;
+using Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision;
+using Brimeto.Brasatec.Interfaces.Utilities.Frame;
+using Brimeto.Brasatec.Interfaces.Vision;
+using Brimeto.Brasatec.Interfaces.Vision.Camera;
+using Brimeto.Brasatec.Interfaces.Vision.CaptureParameter;
+using Brimeto.Brasatec.Interfaces.Vision.Image;
+using Brimeto.Brasatec.Interfaces.Vision.Panorama;
+using Xunit;
+using P = Brimeto.Brasatec.Interfaces.Vision.Property.ImagingPropertyType;
+
+namespace Brimeto.Brasatec.DriverProxy.Vision.Tests
+{
+    public class PanoramaTests
+    {
+        private static T Next<T>(BlockingCollection<T> events)
+        {
+            Assert.True(events.TryTake(out T item, TimeSpan.FromSeconds(30)), "No event arrived.");
+            return item;
+        }
+
+        // The panoramic parameters of one run: resolution, overlap and frame type.
+        private static IPanoramicCaptureParameter[] Parameters(ICamera camera, PanoramaResolution resolution, int overlap, FrameType frameType)
+        {
+            var size = (ICaptureParameterPanoramaResolution)camera.CreateCaptureParameter(CaptureParameterType.PanoramaResolution);
+            size.Resolution = resolution;
+            var share = (ICaptureParameterPanoramaOverlap)camera.CreateCaptureParameter(CaptureParameterType.PanoramaOverlap);
+            share.Overlap = overlap;
+            var frame = (ICaptureParameterFrame)camera.CreateCaptureParameter(CaptureParameterType.Frame);
+            frame.Frame = frame.CreateFrame(frameType);
+            return new IPanoramicCaptureParameter[] { size, share, frame };
+        }
+
+        // Every panorama event in the order its handler ran, with the thread it ran on.
+        private static BlockingCollection<(EventArgs Args, int Thread)> Watch(ICameraFeaturePanorama panorama)
+        {
+            var events = new BlockingCollection<(EventArgs, int)>();
+            panorama.PanoramaStateChanged += (sender, e) => events.Add((e, Environment.CurrentManagedThreadId));
+            panorama.PanoramaImage += (sender, e) => events.Add((e, Environment.CurrentManagedThreadId));
+            panorama.PanoramaStatusUpdate += (sender, e) => events.Add((e, Environment.CurrentManagedThreadId));
+            return events;
+        }
+
+        [Fact]
+        public void EstimateRunAndWatchAPanoramaToItsEnd()
+        {
+            var sensor = new ProxySensor(); sensor.Connect();
+            var vision = new BrasatecVision(sensor, sensor.GetInterfaceProxy(InterfaceTypeVision.Vision));
+            ICamera camera = vision.GetCamera(CameraInformation.Overview);
+            ICameraFeaturePanorama panorama = camera.GetFeature(CameraFeatureType.Panoramic);
+            var parameters = Parameters(camera, PanoramaResolution.Coarse, 20, FrameType.Rectangle);
+
+            // 90° x 45° at the camera's widest field of view (39° x 30°) and 20 % overlap: 3 columns, 2 rows.
+            IPanoramaEstimate estimate = panorama.EstimatePanorama(parameters);
+            Assert.Equal((0, 6), (estimate.ImagesCompleted, estimate.ImagesTotal));
+            Assert.Equal(TimeSpan.Zero, estimate.TimeEstimate.TimeElapsed);
+            Assert.True(estimate.TimeEstimate.PredictedDuration > TimeSpan.Zero);
+            Assert.Equal(estimate.TimeEstimate.PredictedDuration, estimate.TimeEstimate.TimeRemaining);
+
+            var events = Watch(panorama);
+            Assert.Equal(PanoramaState.NotRunning, panorama.State);
+            panorama.EndStartPanorama(panorama.BeginStartPanorama(parameters, null));
+            var running = Next(events);
+            Assert.Equal(PanoramaState.Running, ((PanoramaStateChangedEventArgs)running.Args).State);
+            Assert.NotEqual(Environment.CurrentManagedThreadId, running.Thread);
+            for (int i = 0; i < estimate.ImagesTotal; i++)
+            {
+                var image = Assert.IsType<PanoramaUpdateEventArgs>(Next(events).Args);
+                Assert.Equal(i, image.ImageIndex);
+                var capture = Assert.IsAssignableFrom<IImageCapture>(image.Capture);
+                Assert.Equal((CaptureType.Image, ImageFormatType.Jpeg, 1024, 768), (capture.CaptureType, capture.Format, capture.Width, capture.Height));
+                Assert.Equal(0, capture.GetProperty(P.DigitalZoomStep).ZoomStep);
+                var status = Assert.IsType<PanoramaStatusUpdateEventArgs>(Next(events).Args);
+                Assert.Equal((i + 1, estimate.ImagesTotal), (status.Estimate.ImagesCompleted, status.Estimate.ImagesTotal));
+                var time = status.Estimate.TimeEstimate;
+                Assert.InRange((time.PredictedDuration - time.TimeElapsed - time.TimeRemaining).Ticks, -1, 1);   // each rounded to ticks
+            }
+            var ended = Next(events);
+            Assert.Equal(PanoramaState.NotRunning, ((PanoramaStateChangedEventArgs)ended.Args).State);
+            Assert.Equal(running.Thread, ended.Thread);
+            Assert.Equal(PanoramaState.NotRunning, panorama.State);
+        }
+
+        [Fact]
+        public void EstimateFollowsResolutionOverlapAndFrame()
+        {
+            var sensor = new ProxySensor(); sensor.Connect();
+            var vision = new BrasatecVision(sensor, sensor.GetInterfaceProxy(InterfaceTypeVision.Vision));
+            ICamera overview = vision.GetCamera(CameraInformation.Overview);
+            ICameraFeaturePanorama panorama = overview.GetFeature(CameraFeatureType.Panoramic);
+            int Images(PanoramaResolution resolution, int overlap, FrameType frame) => panorama.EstimatePanorama(Parameters(overview, resolution, overlap, frame)).ImagesTotal;
+
+            // Medium and Fine zoom each image in twice and four times: 6 x 4 and 11 x 8 images.
+            Assert.Equal(24, Images(PanoramaResolution.Medium, 20, FrameType.Rectangle));
+            Assert.Equal(88, Images(PanoramaResolution.Fine, 20, FrameType.Rectangle));
+            Assert.Equal(24, panorama.EstimatePanorama(new IPanoramicCaptureParameter[0]).ImagesTotal);
+            // The full dome: 12 columns round the horizon, 8 rows from nadir to zenith.
+            Assert.Equal(96, Images(PanoramaResolution.Coarse, 20, FrameType.FullDome));
+            // A full overlap would never move on: it is planned as 90 %.
+            Assert.Equal(14 * 7, Images(PanoramaResolution.Coarse, 100, FrameType.Rectangle));
+            Assert.Equal(Images(PanoramaResolution.Coarse, 90, FrameType.Rectangle), Images(PanoramaResolution.Coarse, 100, FrameType.Rectangle));
+
+            // The tele camera sees 1.4° x 1.1°: 79 x 53 images.
+            ICamera tele = vision.GetCamera(CameraInformation.Tele);
+            Assert.Equal(79 * 53, tele.GetFeature(CameraFeatureType.Panoramic).EstimatePanorama(Parameters(tele, PanoramaResolution.Coarse, 20, FrameType.Rectangle)).ImagesTotal);
+        }
+
+        [Fact]
+        public void StopFromTheFirstImageHandlerEndsThePanoramaEarly()
+        {
+            var sensor = new ProxySensor(); sensor.Connect();
+            var vision = new BrasatecVision(sensor, sensor.GetInterfaceProxy(InterfaceTypeVision.Vision));
+            ICamera camera = vision.GetCamera(CameraInformation.Overview);
+            ICameraFeaturePanorama panorama = camera.GetFeature(CameraFeatureType.Panoramic);
+            var dome = Parameters(camera, PanoramaResolution.Medium, 20, FrameType.FullDome);
+            int total = panorama.EstimatePanorama(dome).ImagesTotal;
+            Assert.Equal(345, total);
+            var seenWhileRunning = new BlockingCollection<object>();
+            int handled = 0;
+            panorama.PanoramaImage += (sender, e) =>
+            {
+                if (e.ImageIndex != 0 || handled++ > 0) return;
+                seenWhileRunning.Add(panorama.State);
+                seenWhileRunning.Add(Record.Exception(() => panorama.StartPanorama(dome)));
+                panorama.StopPanorama();
+                seenWhileRunning.Add(panorama.State);
+            };
+            var events = Watch(panorama);
+
+            panorama.StartPanorama(dome);
+            Assert.Equal(PanoramaState.Running, ((PanoramaStateChangedEventArgs)Next(events).Args).State);
+            var images = new List<int>();
+            EventArgs args;
+            while (!((args = Next(events).Args) is PanoramaStateChangedEventArgs))
+                if (args is PanoramaUpdateEventArgs image) images.Add(image.ImageIndex);
+            Assert.Equal(PanoramaState.NotRunning, ((PanoramaStateChangedEventArgs)args).State);
+            Assert.Equal(PanoramaState.Running, Next(seenWhileRunning));
+            Assert.IsType<InvalidOperationException>(Next(seenWhileRunning));
+            Assert.Equal(PanoramaState.NotRunning, Next(seenWhileRunning));
+            Assert.InRange(images.Count, 1, total - 1);
+            Assert.Equal(Enumerable.Range(0, images.Count), images);
+
+            // Stopping again changes nothing; a new panorama starts from its first image.
+            panorama.EndStopPanorama(panorama.BeginStopPanorama(null));
+            panorama.StartPanorama(Parameters(camera, PanoramaResolution.Coarse, 20, FrameType.Rectangle));
+            Assert.Equal(PanoramaState.Running, ((PanoramaStateChangedEventArgs)Next(events).Args).State);
+            Assert.Equal(0, Assert.IsType<PanoramaUpdateEventArgs>(Next(events).Args).ImageIndex);
+            panorama.StopPanorama();
+            while (!(Next(events).Args is PanoramaStateChangedEventArgs)) { }
+            Assert.Empty(seenWhileRunning);
+        }
+
+        [Fact]
+        public void DisconnectedSensorRefusesPanoramaCallsAlsoFromEnd()
+        {
+            var sensor = new ProxySensor(); sensor.Connect();
+            var vision = new BrasatecVision(sensor, sensor.GetInterfaceProxy(InterfaceTypeVision.Vision));
+            ICamera camera = vision.GetCamera(CameraInformation.Tele);
+            ICameraFeaturePanorama panorama = camera.GetFeature(CameraFeatureType.Panoramic);
+            var parameters = Parameters(camera, PanoramaResolution.Coarse, 20, FrameType.Rectangle);
+            sensor.Disconnect();
+
+            Assert.Throws<NotConnectedException>(() => panorama.StartPanorama(parameters));
+            Assert.Throws<NotConnectedException>(() => panorama.StopPanorama());
+            Assert.Throws<NotConnectedException>(() => panorama.EstimatePanorama(parameters));
+            Assert.Throws<NotConnectedException>(() => panorama.EndStartPanorama(panorama.BeginStartPanorama(parameters, null)));
+            Assert.Throws<NotConnectedException>(() => panorama.EndStopPanorama(panorama.BeginStopPanorama(null, null)));
+            Assert.Equal(PanoramaState.NotRunning, panorama.State);
+        }
+    }
+}
