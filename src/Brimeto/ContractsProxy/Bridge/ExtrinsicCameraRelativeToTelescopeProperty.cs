@@ -1,4 +1,3 @@
-using System;
 using Brimeto.ContractsProxy.Wrapper;
 
 namespace Brimeto.ContractsProxy.Bridge
@@ -11,11 +10,6 @@ namespace Brimeto.ContractsProxy.Bridge
     {
         public ExtrinsicCameraRelativeToTelescopeProperty(IExtrinsicCameraRelativeToTelescopeImagePropertyProxy proxy)
         {
-            if (proxy == null)
-            {
-                throw new ArgumentNullException(nameof(proxy));
-            }
-
             CameraPositionX = proxy.getCameraPositionX();
             CameraPositionY = proxy.getCameraPositionY();
             CameraPositionZ = proxy.getCameraPositionZ();

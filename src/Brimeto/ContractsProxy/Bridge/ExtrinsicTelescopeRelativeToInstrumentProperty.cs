@@ -1,4 +1,3 @@
-using System;
 using Brimeto.ContractsProxy.Wrapper;
 
 namespace Brimeto.ContractsProxy.Bridge
@@ -11,11 +10,6 @@ namespace Brimeto.ContractsProxy.Bridge
     {
         public ExtrinsicTelescopeRelativeToInstrumentProperty(IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy proxy)
         {
-            if (proxy == null)
-            {
-                throw new ArgumentNullException(nameof(proxy));
-            }
-
             PositionX = proxy.getPositionX();
             PositionY = proxy.getPositionY();
             PositionZ = proxy.getPositionZ();

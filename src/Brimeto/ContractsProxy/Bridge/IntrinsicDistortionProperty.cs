@@ -1,4 +1,3 @@
-using System;
 using Brimeto.Contracts.SpatialImaging;
 using Brimeto.ContractsProxy.Wrapper;
 
@@ -18,7 +17,7 @@ namespace Brimeto.ContractsProxy.Bridge
 
         public IntrinsicDistortionProperty(IIntrinsicDistortionImagePropertyProxy proxy)
         {
-            _proxy = proxy ?? throw new ArgumentNullException(nameof(proxy));
+            _proxy = proxy;
             UpdateFromProxy();
         }
 

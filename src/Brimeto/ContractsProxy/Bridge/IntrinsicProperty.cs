@@ -1,4 +1,3 @@
-using System;
 using Brimeto.ContractsProxy.Wrapper;
 
 namespace Brimeto.ContractsProxy.Bridge
@@ -17,7 +16,7 @@ namespace Brimeto.ContractsProxy.Bridge
 
         public IntrinsicProperty(IIntrinsicImagePropertyProxy proxy)
         {
-            _proxy = proxy ?? throw new ArgumentNullException(nameof(proxy));
+            _proxy = proxy;
             UpdateFromProxy();
         }
 

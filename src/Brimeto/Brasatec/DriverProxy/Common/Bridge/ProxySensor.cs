@@ -51,11 +51,6 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
         /// <exception cref="NotConnectedException">The sensor is not connected.</exception>
         public IBrasatecInterfaceProxy GetInterfaceProxy(InterfaceType interfaceType)
         {
-            if (interfaceType == null)
-            {
-                throw new ArgumentNullException(nameof(interfaceType));
-            }
-
             lock (_connectionLock)
             {
                 if (ConnectionState != ConnectionState.Connected)

@@ -1,4 +1,3 @@
-using System;
 using Brimeto.ContractsProxy.Wrapper;
 
 namespace Brimeto.ContractsProxy.Bridge.Features.Vision.Property
@@ -11,11 +10,6 @@ namespace Brimeto.ContractsProxy.Bridge.Features.Vision.Property
     {
         public ExtrinsicEdmRelativeToTelescopeProperty(IExtrinsicEdmRelativeToTelescopeImagePropertyProxy proxy)
         {
-            if (proxy == null)
-            {
-                throw new ArgumentNullException(nameof(proxy));
-            }
-
             EdmPositionX = proxy.getEdmPositionX();
             EdmPositionY = proxy.getEdmPositionY();
             EdmPositionZ = proxy.getEdmPositionZ();

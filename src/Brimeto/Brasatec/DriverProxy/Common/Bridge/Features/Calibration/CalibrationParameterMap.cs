@@ -23,11 +23,6 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge.Features.Calibration
         /// </summary>
         public ICalibrationParameterVector MapCalibrationParameters(IEnumerable<ICalibrationParameter> parameters)
         {
-            if (parameters == null)
-            {
-                throw new ArgumentNullException(nameof(parameters));
-            }
-
             var vector = new ICalibrationParameterVector();
             foreach (var parameter in parameters)
             {

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using Brimeto.Brasatec.DriverProxy.Common.Wrapper;
 using Brimeto.Brasatec.Interfaces.Calibration;
@@ -19,11 +18,6 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge.Features.Calibration
         /// </summary>
         public ICalibrationStep MapStep(ICalibrationStepProxy stepProxy)
         {
-            if (stepProxy == null)
-            {
-                throw new ArgumentNullException(nameof(stepProxy));
-            }
-
             int index = stepProxy.getIndex();
             string name = stepProxy.getName();
             lock (_steps)
