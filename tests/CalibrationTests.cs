@@ -3,9 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge;
-using Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision;
 using Brimeto.Brasatec.Interfaces.Calibration;
-using Brimeto.Brasatec.Interfaces.Vision;
 using Brimeto.Brasatec.Interfaces.Vision.Calibration;
 using Xunit;
 
@@ -29,7 +27,6 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Tests
         {
             var sensor = new ProxySensor();
             sensor.Connect();
-            var vision = new BrasatecVision(sensor, sensor.GetInterfaceProxy(InterfaceTypeVision.Vision));
 
             CameraCalibrationAutomatic calibration = sensor.GetCameraCalibrationAutomatic();
             ICalibrationStep[] steps = calibration.Steps.ToArray();
@@ -54,7 +51,6 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Tests
         {
             var sensor = new ProxySensor();
             sensor.Connect();
-            var vision = new BrasatecVision(sensor, sensor.GetInterfaceProxy(InterfaceTypeVision.Vision));
 
             CameraCalibrationReset reset = sensor.GetCameraCalibrationReset();
             ICalibrationStep[] steps = reset.Steps.ToArray();
@@ -74,7 +70,6 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Tests
         {
             var sensor = new ProxySensor();
             sensor.Connect();
-            var vision = new BrasatecVision(sensor, sensor.GetInterfaceProxy(InterfaceTypeVision.Vision));
 
             var cameraInformation = (CalibrationParameterType)CalibrationParameterTypeVision.CameraInformation;
             Assert.Throws<NotSupportedException>(() => sensor.GetCameraCalibrationAutomatic().CreateParameter(cameraInformation));

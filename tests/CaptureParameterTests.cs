@@ -42,7 +42,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Tests
             Assert.Equal((0, 100, 50), (brightness.MinBrightness, brightness.MaxBrightness, brightness.Brightness));
             brightness.Brightness = 80;
             var refused = Assert.Throws<ArgumentOutOfRangeException>(() => brightness.Brightness = 101);
-            Assert.StartsWith("Brightness 101 is outside [0, 100]", refused.Message);
+            Assert.Contains("101", refused.Message);   // the driver's message crosses the error bridge
             Assert.Equal(80, brightness.Brightness);
 
             Assert.Equal((10, 0), (sharpness.MaxSharpnessValue, sharpness.SharpnessModifier));

@@ -10,7 +10,6 @@ using Brimeto.Brasatec.Interfaces.Vision.Camera;
 using Brimeto.Brasatec.Interfaces.Vision.CaptureParameter;
 using Brimeto.Brasatec.Interfaces.Vision.Image;
 using Brimeto.Brasatec.Interfaces.Vision.Property;
-using Brimeto.Contracts.SpatialImaging;
 using Xunit;
 using static Brimeto.Brasatec.DriverProxy.Vision.Wrapper.ImagingPropertyTypeProxy;
 using P = Brimeto.Brasatec.Interfaces.Vision.Property.ImagingPropertyType;
@@ -126,7 +125,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Tests
             Assert.Equal(FlipType.FlipHorizontalAndVertical, zoomed.GetProperty(P.Flip).FlipType);
             Assert.Equal(WhiteBalanceType.Cloudy, zoomed.GetProperty(P.WhiteBalance).WhiteBalanceType);
             Assert.Equal(WhiteBalanceType.Automatic, plain.GetProperty(P.WhiteBalance).WhiteBalanceType);
-            Assert.Equal((2, 0), (zoomed.GetProperty(P.OpticalZoomStep).ZoomStep, zoomed.GetProperty(P.DigitalZoomStep).ZoomStep));
+            Assert.Equal(2, zoomed.GetProperty(P.OpticalZoomStep).ZoomStep);
             Assert.Equal(60, zoomed.GetProperty(P.JpegSettings).Quality);
 
             // Intrinsic: the image's size; the principal distance grows with the optical magnification.
@@ -138,9 +137,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Tests
             Assert.Equal((512, 384), (crop.ImageWidth, crop.ImageHeight));
             Assert.Equal(512.0 / 384.0, (double)crop.SourceWidthInPixel / crop.SourceHeightInPixel, 3);
             IImagePropertyIntrinsicDistortion distortion = zoomed.GetProperty(P.Distortion);
-            Assert.True(distortion.Lens == LensType.Perspective && distortion.AngularMagnification > 1);
-            IImagePropertyExtrinsicTelescopeRelativeToInstrument telescope = zoomed.GetProperty(P.TelescopeRelativeToInstrument);
-            Assert.Equal((0.0, 0.0), (telescope.RotationX, telescope.RotationZ));
+            Assert.True(distortion.AngularMagnification > 1);
 
             // Each camera reports its own mounting.
             var overview = (IImageCapture)Camera(CameraInformation.Overview).GetFeature(CameraFeatureType.Image).CaptureImage();

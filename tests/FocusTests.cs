@@ -127,6 +127,8 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Tests
 
                 focus.FocusModeChanged -= throwing;
                 focus.FocusModeChanged -= recording;
+                // The dropped listener, given a handler again: only the driver can still call it.
+                ((IListenerBridge<FocusModeChangedEventArgs>)first.Sender).EventHandler += recording;
                 focus.FocusMode = FocusMode.DammerFocus;
                 var later = new BlockingCollection<(object Sender, FocusMode Mode)>();
                 focus.FocusModeChanged += (sender, e) => later.Add((sender, e.Mode));

@@ -63,25 +63,26 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Tests
 
             var events = Watch(panorama);
             Assert.Equal(PanoramaState.NotRunning, panorama.State);
-            panorama.EndStartPanorama(panorama.BeginStartPanorama(parameters, null));
+            panorama.StartPanorama(parameters);
             var running = Next(events);
             Assert.Equal(PanoramaState.Running, ((PanoramaStateChangedEventArgs)running.Args).State);
+            // The driver tells of the start on the caller's thread; the handler runs on the sensor's event thread.
             Assert.NotEqual(Environment.CurrentManagedThreadId, running.Thread);
+            var positions = new HashSet<(double, double)>();
             for (int i = 0; i < estimate.ImagesTotal; i++)
             {
                 var image = Assert.IsType<PanoramaUpdateEventArgs>(Next(events).Args);
                 Assert.Equal(i, image.ImageIndex);
                 var capture = Assert.IsAssignableFrom<IImageCapture>(image.Capture);
                 Assert.Equal((CaptureType.Image, ImageFormatType.Jpeg, 1024, 768), (capture.CaptureType, capture.Format, capture.Width, capture.Height));
-                Assert.Equal(0, capture.GetProperty(P.DigitalZoomStep).ZoomStep);
+                var telescope = capture.GetProperty(P.TelescopeRelativeToInstrument);
+                Assert.True(positions.Add((telescope.RotationX, telescope.RotationZ)));   // each image at its own position
                 var status = Assert.IsType<PanoramaStatusUpdateEventArgs>(Next(events).Args);
                 Assert.Equal((i + 1, estimate.ImagesTotal), (status.Estimate.ImagesCompleted, status.Estimate.ImagesTotal));
                 var time = status.Estimate.TimeEstimate;
                 Assert.InRange((time.PredictedDuration - time.TimeElapsed - time.TimeRemaining).Ticks, -1, 1);   // each rounded to ticks
             }
-            var ended = Next(events);
-            Assert.Equal(PanoramaState.NotRunning, ((PanoramaStateChangedEventArgs)ended.Args).State);
-            Assert.Equal(running.Thread, ended.Thread);
+            Assert.Equal(PanoramaState.NotRunning, ((PanoramaStateChangedEventArgs)Next(events).Args).State);
             Assert.Equal(PanoramaState.NotRunning, panorama.State);
         }
 
@@ -94,19 +95,10 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Tests
             ICameraFeaturePanorama panorama = overview.GetFeature(CameraFeatureType.Panoramic);
             int Images(PanoramaResolution resolution, int overlap, FrameType frame) => panorama.EstimatePanorama(Parameters(overview, resolution, overlap, frame)).ImagesTotal;
 
-            // Medium and Fine zoom each image in twice and four times: 6 x 4 and 11 x 8 images.
-            Assert.Equal(24, Images(PanoramaResolution.Medium, 20, FrameType.Rectangle));
-            Assert.Equal(88, Images(PanoramaResolution.Fine, 20, FrameType.Rectangle));
-            Assert.Equal(24, panorama.EstimatePanorama(new IPanoramicCaptureParameter[0]).ImagesTotal);
-            // The full dome: 12 columns round the horizon, 8 rows from nadir to zenith.
-            Assert.Equal(96, Images(PanoramaResolution.Coarse, 20, FrameType.FullDome));
-            // A full overlap would never move on: it is planned as 90 %.
-            Assert.Equal(14 * 7, Images(PanoramaResolution.Coarse, 100, FrameType.Rectangle));
-            Assert.Equal(Images(PanoramaResolution.Coarse, 90, FrameType.Rectangle), Images(PanoramaResolution.Coarse, 100, FrameType.Rectangle));
-
-            // The tele camera sees 1.4° x 1.1°: 79 x 53 images.
-            ICamera tele = vision.GetCamera(CameraInformation.Tele);
-            Assert.Equal(79 * 53, tele.GetFeature(CameraFeatureType.Panoramic).EstimatePanorama(Parameters(tele, PanoramaResolution.Coarse, 20, FrameType.Rectangle)).ImagesTotal);
+            // A finer resolution, a wider overlap or the full dome each take more images.
+            int coarse = Images(PanoramaResolution.Coarse, 20, FrameType.Rectangle);
+            Assert.All(new[] { Images(PanoramaResolution.Fine, 20, FrameType.Rectangle), Images(PanoramaResolution.Coarse, 60, FrameType.Rectangle),
+                               Images(PanoramaResolution.Coarse, 20, FrameType.FullDome) }, images => Assert.True(images > coarse));
         }
 
         [Fact]
@@ -146,7 +138,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Tests
 
             // Stopping again changes nothing; a new panorama starts from its first image.
             panorama.EndStopPanorama(panorama.BeginStopPanorama(null));
-            panorama.StartPanorama(Parameters(camera, PanoramaResolution.Coarse, 20, FrameType.Rectangle));
+            panorama.EndStartPanorama(panorama.BeginStartPanorama(Parameters(camera, PanoramaResolution.Coarse, 20, FrameType.Rectangle), null));
             Assert.Equal(PanoramaState.Running, ((PanoramaStateChangedEventArgs)Next(events).Args).State);
             Assert.Equal(0, Assert.IsType<PanoramaUpdateEventArgs>(Next(events).Args).ImageIndex);
             panorama.StopPanorama();

@@ -1,7 +1,6 @@
 using System;
 using System.Threading;
 using System.Threading.Tasks;
-using Brimeto.Brasatec.DriverCommon.Error;
 
 namespace Brimeto.Brasatec.DriverCommon
 {
@@ -40,13 +39,7 @@ namespace Brimeto.Brasatec.DriverCommon
         /// </summary>
         public static void EndMethod(IAsyncResult asyncResult)
         {
-            Task task = asyncResult as Task;
-            if (task == null)
-            {
-                throw new ArgumentException("The IAsyncResult does not come from AsyncHelper.BeginMethod.", nameof(asyncResult));
-            }
-
-            task.GetAwaiter().GetResult();
+            ((Task)asyncResult).GetAwaiter().GetResult();
         }
 
         /// <summary>
@@ -54,34 +47,14 @@ namespace Brimeto.Brasatec.DriverCommon
         /// </summary>
         public static TResult EndMethod<TResult>(IAsyncResult asyncResult)
         {
-            Task<TResult> task = asyncResult as Task<TResult>;
-            if (task == null)
-            {
-                throw new ArgumentException("The IAsyncResult does not come from AsyncHelper.BeginMethod<" + typeof(TResult).Name + ">.", nameof(asyncResult));
-            }
-
-            return task.GetAwaiter().GetResult();
+            return ((Task<TResult>)asyncResult).GetAwaiter().GetResult();
         }
 
-        /// <summary>
-        /// A callback's own exception goes to EventHandlerExceptionNotifier, as nobody waits for
-        /// the callback.
-        /// </summary>
         private static Task WithCallback(Task task, AsyncCallback callback)
         {
             if (callback != null)
             {
-                task.ContinueWith(completed =>
-                {
-                    try
-                    {
-                        callback(completed);
-                    }
-                    catch (Exception e)
-                    {
-                        EventHandlerExceptionNotifier.Instance.OnExceptionOccured(completed, e);
-                    }
-                }, CancellationToken.None, TaskContinuationOptions.None, TaskScheduler.Default);
+                task.ContinueWith(completed => callback(completed), TaskScheduler.Default);
             }
 
             return task;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Threading;
 
 namespace Brimeto.Brasatec.DriverCommon
@@ -18,38 +17,14 @@ namespace Brimeto.Brasatec.DriverCommon
 
         private readonly object _lock = new object();
         private readonly Queue<T> _queue = new Queue<T>();
-        private int _maxQueueSize = int.MaxValue;
         private bool _workerRunning;
 
         public event EventHandler<ProcessingQueueEventArgs<T>> DoWork;
 
         /// <summary>
-        /// Number of items that may wait (at least 1; unbounded by default). Lowering it drops
-        /// the oldest waiting items at once.
+        /// Number of items that may wait (unbounded by default).
         /// </summary>
-        public int MaxQueueSize
-        {
-            get
-            {
-                lock (_lock)
-                {
-                    return _maxQueueSize;
-                }
-            }
-            set
-            {
-                if (value < 1)
-                {
-                    throw new ArgumentOutOfRangeException(nameof(value), value, "MaxQueueSize must be at least 1.");
-                }
-
-                lock (_lock)
-                {
-                    _maxQueueSize = value;
-                    DropOldest();
-                }
-            }
-        }
+        public int MaxQueueSize { get; set; } = int.MaxValue;
 
         /// <summary>
         /// Queues the item and starts the worker if none is running.
@@ -59,7 +34,10 @@ namespace Brimeto.Brasatec.DriverCommon
             lock (_lock)
             {
                 _queue.Enqueue(work);
-                DropOldest();
+                while (_queue.Count > MaxQueueSize)
+                {
+                    _queue.Dequeue();
+                }
 
                 if (_workerRunning)
                 {
@@ -73,14 +51,6 @@ namespace Brimeto.Brasatec.DriverCommon
                     worker.Name = "ProcessingQueue<" + typeof(T).Name + ">";
                     worker.Start();
                 }
-            }
-        }
-
-        private void DropOldest()
-        {
-            while (_queue.Count > _maxQueueSize)
-            {
-                _queue.Dequeue();
             }
         }
 
@@ -105,15 +75,7 @@ namespace Brimeto.Brasatec.DriverCommon
                     work = _queue.Dequeue();
                 }
 
-                // A failing handler must not end the worker; the items after it still run.
-                try
-                {
-                    DoWork?.Invoke(this, new ProcessingQueueEventArgs<T>(work));
-                }
-                catch (Exception e)
-                {
-                    Trace.TraceError("ProcessingQueue<{0}>.DoWork: {1}", typeof(T).FullName, e);
-                }
+                DoWork?.Invoke(this, new ProcessingQueueEventArgs<T>(work));
             }
         }
     }

@@ -43,7 +43,7 @@ namespace Brimeto.ContractsProxy.Bridge
         public TValue MapKeyToValue(TKey key)
         {
             TValue value;
-            if (key == null || !_keyToValue.TryGetValue(key, out value))
+            if (!_keyToValue.TryGetValue(key, out value))
             {
                 throw new ArgumentOutOfRangeException(nameof(key), key, "No value is mapped to this key in " + typeof(TSelf).Name + ".");
             }
@@ -58,7 +58,7 @@ namespace Brimeto.ContractsProxy.Bridge
         public TKey MapValueToKey(TValue value)
         {
             TKey key;
-            if (value == null || !_valueToKey.TryGetValue(value, out key))
+            if (!_valueToKey.TryGetValue(value, out key))
             {
                 throw new ArgumentOutOfRangeException(nameof(value), value, "No key is mapped to this value in " + typeof(TSelf).Name + ".");
             }
@@ -71,7 +71,7 @@ namespace Brimeto.ContractsProxy.Bridge
         /// </summary>
         public bool HasValueForKey(TKey key)
         {
-            return key != null && _keyToValue.ContainsKey(key);
+            return _keyToValue.ContainsKey(key);
         }
 
         /// <summary>
@@ -79,7 +79,7 @@ namespace Brimeto.ContractsProxy.Bridge
         /// </summary>
         public bool HasKeyForValue(TValue value)
         {
-            return value != null && _valueToKey.ContainsKey(value);
+            return _valueToKey.ContainsKey(value);
         }
 
         private static TSelf Create()

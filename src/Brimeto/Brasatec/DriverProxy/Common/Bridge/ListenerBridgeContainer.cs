@@ -13,7 +13,6 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
         private readonly Action<TListener> _addListener;
         private readonly Action<TListener> _removeListener;
         private TListener _listener;
-        private bool _registered;
 
         /// <summary>
         /// addListener and removeListener register and unregister a listener with the driver.
@@ -26,25 +25,19 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
         }
 
         /// <summary>
-        /// Adds the handler; the first one registers the listener with the driver. A null handler
-        /// is ignored, as by a plain event.
+        /// Adds the handler; the first one creates the listener and registers it with the driver.
         /// </summary>
         public void Add(EventHandler<TEventArgs> handler)
         {
-            if (handler == null)
-            {
-                return;
-            }
-
             lock (_lock)
             {
-                TListener listener = GetListener();
-                if (!_registered)
+                if (_listener == null)
                 {
-                    _addListener(listener);
-                    _registered = true;
+                    _listener = new TListener();
+                    _listener.EventInvokeQueue = new EventInvokeQueue<TEventArgs>(_sensor, _listener);
+                    _addListener(_listener);
                 }
-                listener.EventHandler += handler;
+                _listener.EventHandler += handler;
             }
         }
 
@@ -53,11 +46,6 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
         /// </summary>
         public void Remove(EventHandler<TEventArgs> handler)
         {
-            if (handler == null)
-            {
-                return;
-            }
-
             lock (_lock)
             {
                 if (_listener == null)
@@ -66,39 +54,24 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
                 }
 
                 _listener.EventHandler -= handler;
-                if (_listener.EventHandler != null || !_registered)
+                if (_listener.EventHandler != null)
                 {
                     return;
                 }
 
-                TListener listener = _listener;
+                _removeListener(_listener);
+                (_listener as IDisposable)?.Dispose();
                 _listener = null;
-                _registered = false;
-                try
-                {
-                    _removeListener(listener);
-                }
-                finally
-                {
-                    (listener as IDisposable)?.Dispose();
-                }
             }
         }
 
         /// <summary>
-        /// Returns the listener, creating it with its event queue if there is none yet; a listener
-        /// created here is registered by the next Add.
+        /// Returns the listener that the handlers added so far share.
         /// </summary>
         public TListener GetListener()
         {
             lock (_lock)
             {
-                if (_listener == null)
-                {
-                    TListener listener = new TListener();
-                    listener.EventInvokeQueue = new EventInvokeQueue<TEventArgs>(_sensor, listener);
-                    _listener = listener;
-                }
                 return _listener;
             }
         }

@@ -13,7 +13,6 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
     /// </summary>
     public class ProxySensor : SensorBase
     {
-        private readonly object _connectionLock = new object();
         private readonly ISensorProxy _sensorProxy;
         private readonly ProcessingQueue<Action> _eventThread;
 
@@ -29,20 +28,14 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
 
         public void Connect()
         {
-            lock (_connectionLock)
-            {
-                _sensorProxy.connect();
-                ConnectionState = ConnectionState.Connected;
-            }
+            _sensorProxy.connect();
+            ConnectionState = ConnectionState.Connected;
         }
 
         public void Disconnect()
         {
-            lock (_connectionLock)
-            {
-                _sensorProxy.disconnect();
-                ConnectionState = ConnectionState.Disconnected;
-            }
+            _sensorProxy.disconnect();
+            ConnectionState = ConnectionState.Disconnected;
         }
 
         /// <summary>
@@ -51,15 +44,12 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
         /// <exception cref="NotConnectedException">The sensor is not connected.</exception>
         public IBrasatecInterfaceProxy GetInterfaceProxy(InterfaceType interfaceType)
         {
-            lock (_connectionLock)
+            if (ConnectionState != ConnectionState.Connected)
             {
-                if (ConnectionState != ConnectionState.Connected)
-                {
-                    throw new NotConnectedException();
-                }
-
-                return _sensorProxy.getInterface(InterfaceTypeMap.Map.MapKeyToValue(interfaceType));
+                throw new NotConnectedException();
             }
+
+            return _sensorProxy.getInterface(InterfaceTypeMap.Map.MapKeyToValue(interfaceType));
         }
 
         /// <summary>
@@ -84,15 +74,12 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge
 
         private ICalibrationContainerProxy GetCalibrationContainerProxy(CalibrationContainerTypeProxy type)
         {
-            lock (_connectionLock)
+            if (ConnectionState != ConnectionState.Connected)
             {
-                if (ConnectionState != ConnectionState.Connected)
-                {
-                    throw new NotConnectedException();
-                }
-
-                return _sensorProxy.getCalibrationContainer(type);
+                throw new NotConnectedException();
             }
+
+            return _sensorProxy.getCalibrationContainer(type);
         }
 
         /// <summary>

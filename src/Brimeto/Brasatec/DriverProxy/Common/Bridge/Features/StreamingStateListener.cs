@@ -10,12 +10,11 @@ namespace Brimeto.Brasatec.DriverProxy.Common.Bridge.Features
         public IEventInvokeQueue<StreamingStateChangedEventArgs> EventInvokeQueue { get; set; }
         public EventHandler<StreamingStateChangedEventArgs> EventHandler { get; set; }
         /// <summary>
-        /// Nothing is queued while EventInvokeQueue is null; the driver state goes through
-        /// StreamingStateMap first.
+        /// The driver state goes through StreamingStateMap first.
         /// </summary>
         public override void streamingStateChanged(StreamingStateChangedEventProxy arg0)
         {
-            EventInvokeQueue?.Enqueue(new StreamingStateChangedEventArgs(StreamingStateMap.Map.MapValueToKey(arg0.getState())));
+            EventInvokeQueue.Enqueue(new StreamingStateChangedEventArgs(StreamingStateMap.Map.MapValueToKey(arg0.getState())));
         }
 
         public class StreamingStateMap : MappingTable<StreamingStateMap, StreamingState, StreamingStateProxy>
