@@ -47,7 +47,6 @@ enum CaptureParameterType {
 };
 enum CaptureType { CT_Image };
 enum DynamicRange { DR_LOW, DR_HIGH };
-enum ExposureType { ET_Automatic, ET_Manual };
 enum FlipType { FT_NotFlipped, FT_HorizontalAndVertical };
 enum FocusState { FS_Idle, FS_Focusing };
 enum FrameDecoderType { FDT_UNKNOWN, FDT_H264, FDT_JPEG };
@@ -120,7 +119,6 @@ char* mallocString(const std::string& text);   // strings returned to managed co
 
 // ---- Values ----
 using IntVector = std::vector<int>;   // every enum vector (CameraInformationVector, ResolutionVector, ...)
-using StringVector = std::vector<std::string>;
 struct ArrayAndSizeBundle { void* array; uint32_t size; };   // managed buffer, pinned for one call only
 template <class T> T& itemAt(std::vector<T>& v, int index) {
   require(index >= 0 && index < (int)v.size(), ArgumentOutOfRangeError,
@@ -190,6 +188,12 @@ template <class Event> struct ListenerList : ListenerListBase {
       if (has(l) && l->callback) l->callback(static_cast<Listener<Event>*>(l), &event);
   }
 };
+// The director's entries. The managed listeners override their one method, so it has no entry here.
+#define LISTENER_ENTRIES(Name, Event) \
+  EXPORT void* CSharp_new_##Name() { return guarded<void*>(nullptr, [] { return new Listener<Event>(); }); } \
+  EXPORT void CSharp_delete_##Name(void* self) { delete static_cast<Listener<Event>*>(self); } \
+  EXPORT void CSharp_##Name##_director_connect(void* self, ListenerCallback callback) { \
+    guarded([&] { std::lock_guard<std::recursive_mutex> lock(eventMutex()); obj<Listener<Event>>(self).callback = callback; }); }
 
 // A feature's background thread. stop() asks it to end and waits for it (from the thread itself it
 // only detaches); sleep() returns false as soon as a stop was asked.
@@ -212,7 +216,6 @@ struct Worker {
     std::unique_lock<std::mutex> lock(mutex);
     return !wake.wait_for(lock, duration, [this] { return stopping; });
   }
-  bool stopRequested() { std::lock_guard<std::mutex> lock(mutex); return stopping; }
   ~Worker() { stop(); }
 };
 
@@ -259,9 +262,8 @@ CAPTURE_PARAMETER(ICaptureParameterBrightnessReferenceWindow, IImageCaptureParam
 CAPTURE_PARAMETER(ICaptureParameterDynamicRange, IImageCaptureParameter, CPT_DynamicRange) { IntVector supported{DR_LOW, DR_HIGH}; int value = DR_LOW; };
 CAPTURE_PARAMETER(ICaptureParameterImageFormat, IImageCaptureParameter, CPT_ImageFormat) {
   IntVector supported;
-  ClonePtr<IImageFormat> format, defaultFormat;                // format starts as a copy of the default
+  ClonePtr<IImageFormat> format, defaultFormat;                // format starts as a copy of the default, never null
   std::vector<std::shared_ptr<IImageFormat>> replaced;         // kept alive: managed may still point at them
-  const IImageFormat& effective() const { return format.get() ? *format.get() : *defaultFormat.get(); }
 };
 CAPTURE_PARAMETER(ICaptureParameterImageResolution, IImageCaptureParameter, CPT_ImageResolution) { IntVector supported; int value = R_XGA; };
 CAPTURE_PARAMETER(ICaptureParameterOpticalZoom, IImageCaptureParameter, CPT_OpticalZoom) { std::vector<double> magnifications; int step = 0; };
@@ -275,9 +277,8 @@ CAPTURE_PARAMETER(ICaptureParameterVideoQuality, IVideoCaptureParameter, CPT_Vid
 CAPTURE_PARAMETER(ICaptureParameterVideoResolution, IVideoCaptureParameter, CPT_VideoResolution) { IntVector supported; int value = R_VGA; };
 CAPTURE_PARAMETER(ICaptureParameterFrame, IPanoramicCaptureParameter, CPT_Frame) {
   IntVector frameTypes;
-  ClonePtr<IFrame> frame, defaultFrame;                        // frame starts as a copy of the default
+  ClonePtr<IFrame> frame, defaultFrame;                        // frame starts as a copy of the default, never null
   std::vector<std::shared_ptr<IFrame>> replaced;
-  const IFrame& effective() const { return frame.get() ? *frame.get() : *defaultFrame.get(); }
 };
 CAPTURE_PARAMETER(ICaptureParameterPanoramaExposureMode, IPanoramicCaptureParameter, CPT_PanoramaExposureMode) {
   IntVector supported{PanoramaExposure_Auto, PanoramaExposure_Fixed}; int value = PanoramaExposure_Auto;
@@ -289,8 +290,6 @@ CAPTURE_PARAMETER(ICaptureParameterPanoramaResolution, IPanoramicCaptureParamete
 #undef CAPTURE_PARAMETER
 // Parameter vectors hold pointers that managed code owns (borrowed, never deleted here).
 using ICaptureParameterVector = std::vector<ICaptureParameter*>;
-using IImageCaptureParameterVector = std::vector<IImageCaptureParameter*>;
-using IPanoramicCaptureParameterVector = std::vector<IPanoramicCaptureParameter*>;
 
 // ---- Contract properties (ContractsProxy; their getters are in Capture.cpp) ----
 struct ICameraProperty { virtual ~ICameraProperty() = default; double pixelSize = 0; };   // mm
@@ -343,10 +342,8 @@ using ICameraImagePropertyOrientation = ValueProperty<IPT_Orientation, std::stri
 using ImagePropertySerialNumber = ValueProperty<IPT_SerialNumber, std::string>;
 using ImagePropertyCalibrationDate = ValueProperty<IPT_CalibrationDate, std::string>;
 using ImagePropertyLens = ValueProperty<IPT_Lens, std::string>;
-using IImagePropertyAperture = ValueProperty<IPT_Aperture, double>;                       // f-number
 using IImagePropertyDigitalZoomStep = ValueProperty<IPT_DigitalZoomStep, int>;
 using IImagePropertyOpticalZoomStep = ValueProperty<IPT_OpticalZoomStep, int>;
-using IImagePropertyExposureCompensation = ValueProperty<IPT_ExposureCompensation, double>;  // EV
 using IImagePropertyFlip = ValueProperty<IPT_Flip, int>;
 using IImagePropertyJpegSettings = ValueProperty<IPT_JpegSettings, double>;
 using IImagePropertySlopeDistance = ValueProperty<IPT_SlopeDistance, double>;              // m
@@ -358,25 +355,6 @@ using IImagePropertyIntrinsicImage = ContractProperty<IPT_IntrinsicImage, IIntri
 using IImagePropertyExtrinsicCameraRelativeToTelescope = ContractProperty<IPT_CameraRelativeToTelescope, IExtrinsicCameraRelativeToTelescopeImageProperty>;
 using IImagePropertyExtrinsicEdmRelativeToTelescope = ContractProperty<IPT_EdmRelativeToTelescope, IExtrinsicEdmRelativeToTelescopeImageProperty>;
 using IImagePropertyExtrinsicTelescopeRelativeToInstrument = ContractProperty<IPT_TelescopeRelativeToInstrument, IExtrinsicTelescopeRelativeToInstrumentImageProperty>;
-struct IExposure {
-  virtual ~IExposure() = default;
-  virtual int exposureType() const = 0;
-  virtual IExposure* clone() const = 0;
-};
-struct IExposureAutomatic : IExposure {
-  int exposureType() const override { return ET_Automatic; }
-  IExposure* clone() const override { return new IExposureAutomatic(*this); }
-};
-struct IExposureManual : IExposure {
-  double minMilliseconds = 0.1, maxMilliseconds = 1000, milliseconds = 10;
-  int exposureType() const override { return ET_Manual; }
-  IExposure* clone() const override { return new IExposureManual(*this); }
-};
-struct IImagePropertyExposure : IImagingProperty {
-  ClonePtr<IExposure> exposure;
-  int type() const override { return IPT_Exposure; }
-  IImagingProperty* clone() const override { return new IImagePropertyExposure(*this); }
-};
 struct PropertyMap {   // at most one property of each type; owned, copied deeply
   std::map<int, ClonePtr<IImagingProperty>> items;
   void put(IImagingProperty* p) { items[p->type()].reset(p); }
@@ -385,7 +363,6 @@ struct PropertyMap {   // at most one property of each type; owned, copied deepl
 };
 struct ImagePropertyContainer {
   PropertyMap properties;   // addProperty stores clones, so the container always owns what it holds
-  bool ownsProperties = true;
 };
 
 // ---- Captures (Capture.cpp) ----
@@ -403,16 +380,11 @@ struct IImageCapture : ICapture {
   int captureType() const override { return CT_Image; }
   ICapture* clone() const override { return new IImageCapture(*this); }
 };
-struct IImagePropertyCapture : ICapture {   // never handed out as owned; only its upcast exists
- protected:
-  ~IImagePropertyCapture() override = default;
-};
 
-// ---- Events (fired natively: live during the call; built by new_…: managed-owned) ----
+// ---- Events (fired natively: live during the call) ----
 struct FocusChangedEvent { double focusDistance; };
 struct FocusModeChangedEvent { int mode; };
 struct FocusStateChangedEvent { int state; };
-struct ImageUpdateEvent { IImageCapture* image; };                    // borrowed
 struct VideoStreamingUpdateEvent { IImageCapture* imageCapture; };    // borrowed, never null
 struct StreamingStateChangedEvent { int state; };
 struct TimeEstimate { double timeElapsed = 0, timeRemaining = 0, predictedDuration = 0; };   // seconds
@@ -427,29 +399,20 @@ using IFocusModeChangedListener = Listener<FocusModeChangedEvent>;
 using IFocusStateChangedListener = Listener<FocusStateChangedEvent>;
 using IVideoStreamingUpdateListener = Listener<VideoStreamingUpdateEvent>;
 using IStreamingStateChangedListener = Listener<StreamingStateChangedEvent>;
-using IPanoramaImageListener = Listener<PanoramaUpdateEvent>;
-using IPanoramaStateListener = Listener<PanoramaStateUpdateEvent>;
-using IPanoramaStatusListener = Listener<PanoramaStatusUpdateEvent>;
 using ICalibrationStepChangedListener = Listener<CalibrationStepChangedEvent>;
 
 // ---- Decoder (Decoder.cpp) ----
 struct IFrameDecoder {
-  int decoderType;
-  explicit IFrameDecoder(int type) : decoderType(type) {}
   virtual ~IFrameDecoder() = default;
   virtual void initDecoder(int maxWidth, int maxHeight) = 0;
-  virtual void closeDecoder() = 0;
   // Decodes one frame into 32-bit BGRA; non-zero when a picture came out. status may be null.
   virtual uint32_t decodeFrame(ArrayAndSizeBundle input, ArrayAndSizeBundle output, int* status) = 0;
 };
-// Defined by Decoder.cpp: a NEW decoder of that type, or 0 for a type it cannot decode. Weak, so
-// IBrasatecVisionProxy_CreateFrameDecoder returns 0 while no Decoder.cpp is linked in.
-IFrameDecoder* createFrameDecoder(int type) __attribute__((weak));
+IFrameDecoder* createFrameDecoder(int type);   // Decoder.cpp: a NEW decoder of that type, or 0 for a type it cannot decode
 
 // ---- The instrument: sensor, vision interface, cameras, features ----
 struct Sensor;
 struct ICamera;
-struct ICommunicator { virtual ~ICommunicator() = default; };   // Common; opaque, only passed through
 
 // What one camera of the simulated instrument is (filled in Sensor.cpp).
 struct CameraSpec {
@@ -478,7 +441,6 @@ void resolutionSize(int resolution, uint32_t& width, uint32_t& height);   // pix
 
 struct ICameraFeature {
   ICamera& camera;
-  int featureType;
   IntVector supported;                       // CaptureParameterType values it accepts
   ICameraFeature(ICamera& c, int type);      // supported follows the feature type (Camera.cpp)
   virtual ~ICameraFeature() = default;
@@ -515,7 +477,6 @@ struct ICameraFeatureVideo : ICameraFeature {
   std::mutex mutex;
   int streamingState = SS_Stopped;
   ParameterSet parameters;                   // those of the running stream
-  ICommunicator* communicator = nullptr;     // borrowed
   ListenerList<VideoStreamingUpdateEvent> frameListeners;
   ListenerList<StreamingStateChangedEvent> stateListeners;
   std::mutex control;                        // held by start and stop: one at a time
@@ -530,7 +491,6 @@ struct ICameraFeatureVideo : ICameraFeature {
 struct ICameraFeaturePanorama : ICameraFeature {
   std::mutex mutex;
   int panoramaState = Panorama_NotRunning;
-  ParameterSet parameters;                   // those of the run
   IPanoramaEstimate progress;                // images completed/total and times of the run
   std::chrono::steady_clock::time_point started;
   ListenerList<PanoramaUpdateEvent> imageListeners;
@@ -571,19 +531,14 @@ struct ICamera {
   ICameraFeature* feature(int type) const { auto i = features.find(type); return i == features.end() ? nullptr : i->second.get(); }
 };
 
-struct IBrasatecInterface {
-  virtual ~IBrasatecInterface() = default;
-  virtual int interfaceType() const = 0;
-};
+struct IBrasatecInterface { virtual ~IBrasatecInterface() = default; };
 struct IBrasatecVision : IBrasatecInterface {
   std::vector<std::unique_ptr<ICamera>> cameras;
-  int interfaceType() const override { return IT_Vision; }
   ICamera* camera(int info) const;           // CI_Default is the overview camera (Sensor.cpp)
 };
 
 // ---- Calibration (Common; Calibration.cpp) ----
 struct ICalibrationParameter { int type; explicit ICalibrationParameter(int t) : type(t) {} virtual ~ICalibrationParameter() = default; };
-struct ICalibrationRequirement { int type; };
 using ICalibrationParameterVector = std::vector<ICalibrationParameter*>;   // borrowed elements
 using ICalibrationStepVector = std::vector<ICalibrationStep*>;             // borrowed elements
 struct ICalibrationContainer {
@@ -592,7 +547,6 @@ struct ICalibrationContainer {
   std::vector<ICalibrationStep> steps;
   IntVector parameterTypes{CPT_IgnoreWarning};   // the kinds a run accepts
   IntVector requirementTypes;                // none
-  std::vector<ICalibrationRequirement> requirements;
   bool running = false;
   ListenerList<CalibrationStepChangedEvent> stepListeners;
   ICalibrationContainer(Sensor& s, const std::vector<std::string>& stepNames);   // Sensor.cpp

@@ -79,10 +79,5 @@ EXPORT void CSharp_ICalibrationParameterVector_Add(void* self, void* parameter) 
 }
 
 // ---- Step listener (director) and its event ----
-EXPORT void* CSharp_new_ICalibrationStepChangedListenerProxy() { return guarded<void*>(nullptr, [] { return new ICalibrationStepChangedListener(); }); }
-EXPORT void CSharp_delete_ICalibrationStepChangedListenerProxy(void* self) { delete static_cast<ICalibrationStepChangedListener*>(self); }
-EXPORT void CSharp_ICalibrationStepChangedListenerProxy_director_connect(void* self, ListenerCallback callback) {
-  std::lock_guard<std::recursive_mutex> lock(eventMutex());
-  if (self) static_cast<ICalibrationStepChangedListener*>(self)->callback = callback;
-}
+LISTENER_ENTRIES(ICalibrationStepChangedListenerProxy, CalibrationStepChangedEvent)
 GETTER_ENTRY(void*, CalibrationStepChangedEventProxy_getStep, CalibrationStepChangedEvent, o.step)

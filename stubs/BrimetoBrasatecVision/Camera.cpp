@@ -23,7 +23,7 @@ static IntVector parameterKinds(int featureType) {
   }
 }
 
-ICameraFeature::ICameraFeature(ICamera& c, int type) : camera(c), featureType(type), supported(parameterKinds(type)) {}
+ICameraFeature::ICameraFeature(ICamera& c, int type) : camera(c), supported(parameterKinds(type)) {}
 
 ICameraFeatureFocus::ICameraFeatureFocus(ICamera& c)
     : ICameraFeature(c, CFT_Focus), focusMode(c.spec.focusMode), supportedModes(c.spec.focusModes),
@@ -94,9 +94,7 @@ EXPORT void* CSharp_ICameraProxy_getFeature(void* self, int type) {    // 0 when
 }
 
 // ---- IImagingPropertyProxy: the base entries, CameraID and Orientation ----
-EXPORT void CSharp_delete_IImagingPropertyProxy(void* self) { delete static_cast<IImagingProperty*>(self); }
 GETTER_ENTRY(int, IImagingPropertyProxy_getImagingPropertyType, IImagingProperty, o.type())
-GETTER_ENTRY(void*, IImagingPropertyProxy_clone, IImagingProperty, o.clone())
 DOWNCAST_ENTRY(IImagingPropertyProxy_getCameraImagePropertyCameraId, IImagingProperty, ICameraImagePropertyCameraId)
 DOWNCAST_ENTRY(IImagingPropertyProxy_getCameraImagePropertyOrientation, IImagingProperty, ICameraImagePropertyOrientation)
 UPCAST_ENTRY(ICameraImagePropertyCameraIdProxy, ICameraImagePropertyCameraId, IImagingProperty)
@@ -105,7 +103,6 @@ GETTER_ENTRY(int, ICameraImagePropertyCameraIdProxy_getID, ICameraImagePropertyC
 GETTER_ENTRY(char*, ICameraImagePropertyOrientationProxy_getOrientation, ICameraImagePropertyOrientation, mallocString(o.value))
 
 // ---- ICameraFeatureProxy (features belong to their camera: no delete_ entries) ----
-GETTER_ENTRY(int, ICameraFeatureProxy_getFeatureType, ICameraFeature, o.featureType)
 GETTER_ENTRY(void*, ICameraFeatureProxy_listSupportedCaptureParameterTypes, ICameraFeature, new IntVector(o.supported))
 EXPORT int CSharp_ICameraFeatureProxy_isSupported(void* self, int type) {
   return guarded(0, [&] { return contains(obj<ICameraFeature>(self).supported, type) ? 1 : 0; });

@@ -183,13 +183,13 @@ IImageCapture* takeImageCapture(const ICameraFeature& feature, const ParameterSe
   capture->timeStamp = (int64_t)std::time(nullptr);
   std::vector<uint8_t> pixels = render(camera, set, g, horizontalAngle, verticalAngle);
   auto* format = set.get<ICaptureParameterImageFormat>();
-  capture->format = format ? format->effective().formatType : IFT_Jpeg;
+  capture->format = format ? format->format->formatType : IFT_Jpeg;
   if (capture->format == IFT_Bmp) {
     capture->stream = encodeBmp(pixels, g.width, g.height);
   } else {
     require(capture->format == IFT_Jpeg, ArgumentError, "Image format type " + std::to_string(capture->format) + " cannot be captured.");
     auto* videoQuality = set.get<ICaptureParameterVideoQuality>();
-    double quality = format ? dynamic_cast<const IImageFormatJpeg&>(format->effective()).quality : videoQuality ? videoQuality->value : 85;
+    double quality = format ? dynamic_cast<const IImageFormatJpeg&>(*format->format.get()).quality : videoQuality ? videoQuality->value : 85;
     capture->stream = encodeJpeg(pixels, g.width, g.height, quality);
     capture->properties.put(new IImagePropertyJpegSettings(quality));
   }
@@ -244,7 +244,6 @@ GETTER_ENTRY(int, ICaptureProxy_getCaptureType, ICapture, o.captureType())
 GETTER_ENTRY(void*, ICaptureProxy_clone, ICapture, o.clone())
 UPCAST_ENTRY(IImageCaptureProxy, IImageCapture, ICapture)
 DOWNCAST_ENTRY(IImageCaptureProxy_getIImageCapture, ICapture, IImageCapture)
-EXPORT void CSharp_delete_IImageCaptureProxy(void* self) { delete static_cast<IImageCapture*>(self); }
 GETTER_ENTRY(int, IImageCaptureProxy_getStreamLength, IImageCapture, (int)o.stream.size())
 EXPORT int CSharp_IImageCaptureProxy_getStream(void* self, ArrayAndSizeBundle buffer) {   // bytes copied
   return guarded(0, [&] {
@@ -332,9 +331,6 @@ XYZ_ENTRIES(IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy, IExtrinsi
 GETTER_ENTRY(double, IExtrinsicTelescopeRelativeToInstrumentImagePropertyProxy_getTrunnion, IExtrinsicTelescopeRelativeToInstrumentImageProperty, o.trunnion)
 
 // ---- ImagePropertyContainerProxy: holds copies of what it is given ----
-EXPORT void* CSharp_new_ImagePropertyContainerProxy__SWIG_0(int owner) {
-  return guarded<void*>(nullptr, [&] { auto* c = new ImagePropertyContainer; c->ownsProperties = owner != 0; return c; });
-}
 EXPORT void* CSharp_new_ImagePropertyContainerProxy__SWIG_1() { return guarded<void*>(nullptr, [] { return new ImagePropertyContainer; }); }
 EXPORT void CSharp_delete_ImagePropertyContainerProxy(void* self) { delete static_cast<ImagePropertyContainer*>(self); }
 GETTER_ENTRY(void*, ImagePropertyContainerProxy_listSupportedPropertyTypes, ImagePropertyContainer, new IntVector(o.properties.types()))

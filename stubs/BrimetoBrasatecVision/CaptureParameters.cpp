@@ -175,7 +175,7 @@ EXPORT void CSharp_ICaptureParameterImageFormatProxy_setImageFormat(void* self, 
     if (f == o.format.get()) return;   // its own current format
     require(contains(o.supported, f->formatType), ArgumentError, "Image format type " + std::to_string(f->formatType) + " is not supported.");
     IImageFormat* copy = f->clone();
-    if (o.format.get()) o.replaced.emplace_back(o.format.p.release());
+    o.replaced.emplace_back(o.format.p.release());
     o.format.reset(copy);
   });
 }
@@ -242,7 +242,7 @@ EXPORT void CSharp_ICaptureParameterFrameProxy_setFrame(void* self, void* frame)
     if (f == o.frame.get()) return;   // its own current frame
     require(contains(o.frameTypes, f->frameType), ArgumentError, "Frame type " + std::to_string(f->frameType) + " is not supported.");
     IFrame* copy = f->clone();
-    if (o.frame.get()) o.replaced.emplace_back(o.frame.p.release());
+    o.replaced.emplace_back(o.frame.p.release());
     o.frame.reset(copy);
   });
 }

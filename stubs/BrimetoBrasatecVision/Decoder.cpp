@@ -9,7 +9,7 @@
 //   0 a picture was decoded into the output buffer
 //   1 no picture: the input was empty or held no picture libavcodec could decode (parameter sets
 //     only, a frame whose parameter sets are missing, data that is not H.264)
-//   2 the decoder is not initialised (InitDecoder not called, or CloseDecoder called)
+//   2 the decoder is not initialised (InitDecoder not called)
 //   3 the picture is larger than the InitDecoder size or the output buffer
 //   4 the picture is not 8-bit YUV 4:2:0
 #include "BrimetoBrasatecVision.h"
@@ -28,7 +28,6 @@ struct H264Decoder : IFrameDecoder {
   AVFrame* frame = nullptr;
   AVPacket* packet = nullptr;
   int maxWidth = 0, maxHeight = 0;
-  H264Decoder() : IFrameDecoder(FDT_H264) {}
   ~H264Decoder() override { closeDecoder(); }
 
   void initDecoder(int width, int height) override {
@@ -43,7 +42,7 @@ struct H264Decoder : IFrameDecoder {
     maxHeight = height;
   }
 
-  void closeDecoder() override { avcodec_free_context(&context); av_frame_free(&frame); av_packet_free(&packet); }
+  void closeDecoder() { avcodec_free_context(&context); av_frame_free(&frame); av_packet_free(&packet); }
 
   uint32_t decodeFrame(ArrayAndSizeBundle input, ArrayAndSizeBundle output, int* status) override {
     int result = context ? DS_NoPicture : DS_NotInitialised;
@@ -104,11 +103,9 @@ IFrameDecoder* createFrameDecoder(int type) {
 }
 
 EXPORT void CSharp_delete_IFrameDecoderProxy(void* self) { delete static_cast<IFrameDecoder*>(self); }
-GETTER_ENTRY(int, IFrameDecoderProxy_Type, IFrameDecoder, o.decoderType)
 EXPORT void CSharp_IFrameDecoderProxy_InitDecoder(void* self, int width, int height) {
   guarded([&] { obj<IFrameDecoder>(self).initDecoder(width, height); });
 }
-EXPORT void CSharp_IFrameDecoderProxy_CloseDecoder(void* self) { guarded([&] { obj<IFrameDecoder>(self).closeDecoder(); }); }
 EXPORT uint32_t CSharp_IFrameDecoderProxy_DecodeFrame__SWIG_0(void* self, ArrayAndSizeBundle input, ArrayAndSizeBundle output) {
   return guarded(0u, [&] { return obj<IFrameDecoder>(self).decodeFrame(input, output, nullptr); });
 }

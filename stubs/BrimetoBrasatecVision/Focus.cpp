@@ -91,9 +91,6 @@ EXPORT int CSharp_ICameraFeatureFocusProxy_getCurrentFocusState(void* self) {
 EXPORT int CSharp_ICameraFeatureFocusProxy_getFocusMode(void* self) { return locked<int>(self, [](auto& f) { return f.focusMode; }); }
 SETTER_ENTRY(int, ICameraFeatureFocusProxy_setFocusMode, ICameraFeatureFocus, o.setFocusMode(v))
 GETTER_ENTRY(void*, ICameraFeatureFocusProxy_listSupportedFocusModes, ICameraFeatureFocus, new IntVector(o.supportedModes))
-EXPORT int CSharp_ICameraFeatureFocusProxy_isFocusModeSupported(void* self, int mode) {
-  return guarded(0, [&] { return contains(obj<ICameraFeatureFocus>(self).supportedModes, mode) ? 1 : 0; });
-}
 GETTER_ENTRY(int, ICameraFeatureFocusProxy_getMinimumPositionStep, ICameraFeatureFocus, o.minStep)
 GETTER_ENTRY(int, ICameraFeatureFocusProxy_getMaximumPositionStep, ICameraFeatureFocus, o.maxStep)
 SETTER_ENTRY(int, ICameraFeatureFocusProxy_setPositionStep, ICameraFeatureFocus, o.setPositionStep(v))
@@ -101,23 +98,10 @@ EXPORT int CSharp_ICameraFeatureFocusProxy_getPositionStep(void* self) { return 
 SETTER_ENTRY(double, ICameraFeatureFocusProxy_focusToDistance, ICameraFeatureFocus, o.focusToDistance(v))
 EXPORT double CSharp_ICameraFeatureFocusProxy_getCurrentFocusDistance(void* self) { return locked<double>(self, [](auto& f) { return f.distance; }); }
 
-// ---- The focus listeners: new_ makes the director, director_connect sets its callback, delete_
-// unregisters it from every list (~ListenerBase); the C++ base methods do nothing. ----
-#define LISTENER_ENTRIES(Name, Event, method) \
-  EXPORT void* CSharp_new_##Name() { return guarded<void*>(nullptr, [] { return new Listener<Event>(); }); } \
-  EXPORT void CSharp_delete_##Name(void* self) { delete static_cast<Listener<Event>*>(self); } \
-  EXPORT void CSharp_##Name##_director_connect(void* self, ListenerCallback callback) { \
-    guarded([&] { std::lock_guard<std::recursive_mutex> lock(eventMutex()); obj<Listener<Event>>(self).callback = callback; }); } \
-  EXPORT void CSharp_##Name##_##method(void*, void*) {}
-LISTENER_ENTRIES(IFocusChangedListenerProxy, FocusChangedEvent, focusChanged)
-LISTENER_ENTRIES(IFocusModeChangedListenerProxy, FocusModeChangedEvent, focusModeChanged)
-LISTENER_ENTRIES(IFocusStateChangedListenerProxy, FocusStateChangedEvent, focusStateChanged)
-
-// ---- The focus events: fired ones live during the call; new_ ones belong to managed code ----
-#define EVENT_ENTRIES(Name, Event, Value, getter, field) \
-  EXPORT void* CSharp_new_##Name(Value v) { return guarded<void*>(nullptr, [&] { return new Event{v}; }); } \
-  EXPORT void CSharp_delete_##Name(void* self) { delete static_cast<Event*>(self); } \
-  GETTER_ENTRY(Value, Name##_##getter, Event, o.field)
-EVENT_ENTRIES(FocusChangedEventProxy, FocusChangedEvent, double, getFocusDistance, focusDistance)
-EVENT_ENTRIES(FocusModeChangedEventProxy, FocusModeChangedEvent, int, getMode, mode)
-EVENT_ENTRIES(FocusStateChangedEventProxy, FocusStateChangedEvent, int, getState, state)
+// ---- The focus listeners and their events (fired ones only, alive during the call) ----
+LISTENER_ENTRIES(IFocusChangedListenerProxy, FocusChangedEvent)
+LISTENER_ENTRIES(IFocusModeChangedListenerProxy, FocusModeChangedEvent)
+LISTENER_ENTRIES(IFocusStateChangedListenerProxy, FocusStateChangedEvent)
+GETTER_ENTRY(double, FocusChangedEventProxy_getFocusDistance, FocusChangedEvent, o.focusDistance)
+GETTER_ENTRY(int, FocusModeChangedEventProxy_getMode, FocusModeChangedEvent, o.mode)
+GETTER_ENTRY(int, FocusStateChangedEventProxy_getState, FocusStateChangedEvent, o.state)

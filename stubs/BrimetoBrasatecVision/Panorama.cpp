@@ -71,7 +71,7 @@ Plan planOf(const ICameraFeature& feature, const ParameterSet& set) {
   double focal = s.focalLength * optical / s.pixelSize;   // in sensor pixels
   double horizontalFov = 2 * std::atan(sourceWidth / 2 / focal), verticalFov = 2 * std::atan(sourceWidth * height / width / 2 / focal);
   double share = std::min(set.get<ICaptureParameterPanoramaOverlap>()->value, maximumOverlap) / 100.0;
-  const IFrame& f = set.get<ICaptureParameterFrame>()->effective();
+  const IFrame& f = *set.get<ICaptureParameterFrame>()->frame.get();
   std::vector<double> rows = centres(f.verticalAngle * M_PI / 180, verticalFov, share);
   std::vector<double> columns = centres(f.horizontalAngle * M_PI / 180, horizontalFov, share);
   for (auto row = rows.rbegin(); row != rows.rend(); ++row)
@@ -129,14 +129,12 @@ std::mutex& runs() { static std::mutex m; return m; }   // one start or stop at 
 
 void ICameraFeaturePanorama::startPanorama(const ICaptureParameterVector* given) {
   requireConnected(camera.sensor);
-  ParameterSet set = resolveParameters(*this, given);
-  Plan plan = planOf(*this, set);
+  Plan plan = planOf(*this, resolveParameters(*this, given));
   std::lock_guard<std::mutex> serial(runs());
   {
     std::lock_guard<std::mutex> lock(mutex);
     require(panoramaState == Panorama_NotRunning, InvalidOperationError, "A panorama is already running.");
     panoramaState = Panorama_Running;
-    parameters = std::move(set);
     progress.imagesTotal = (int)plan.positions.size();
     started = std::chrono::steady_clock::now();
     updateProgress(*this, 0, plan.secondsPerImage);
@@ -190,19 +188,10 @@ GETTER_ENTRY(double, TimeEstimateProxy_getTimeElapsed, TimeEstimate, o.timeElaps
 GETTER_ENTRY(double, TimeEstimateProxy_getTimeRemaining, TimeEstimate, o.timeRemaining)
 GETTER_ENTRY(double, TimeEstimateProxy_getPredictedDuration, TimeEstimate, o.predictedDuration)
 
-// ---- The panorama listeners: new_ makes the director, director_connect sets its callback, delete_
-// unregisters it from every list (~ListenerBase); the C++ base methods do nothing. ----
-#define PANORAMA_LISTENER(Name, Event, method) \
-  EXPORT void* CSharp_new_##Name() { return guarded<void*>(nullptr, [] { return new Listener<Event>(); }); } \
-  EXPORT void CSharp_delete_##Name(void* self) { delete static_cast<Listener<Event>*>(self); } \
-  EXPORT void CSharp_##Name##_director_connect(void* self, ListenerCallback callback) { \
-    guarded([&] { std::lock_guard<std::recursive_mutex> lock(eventMutex()); obj<Listener<Event>>(self).callback = callback; }); } \
-  EXPORT void CSharp_##Name##_##method(void*, void*) {}
-PANORAMA_LISTENER(IPanoramaImageListenerProxy, PanoramaUpdateEvent, onPanoramaUpdate)
-PANORAMA_LISTENER(IPanoramaStateListenerProxy, PanoramaStateUpdateEvent, onPanoramaStateChange)
-PANORAMA_LISTENER(IPanoramaStatusListenerProxy, PanoramaStatusUpdateEvent, onPanoramaStatusChange)
-
-// ---- The panorama events: fired ones only, alive during the call ----
+// ---- The panorama listeners and their events (fired ones only, alive during the call) ----
+LISTENER_ENTRIES(IPanoramaImageListenerProxy, PanoramaUpdateEvent)
+LISTENER_ENTRIES(IPanoramaStateListenerProxy, PanoramaStateUpdateEvent)
+LISTENER_ENTRIES(IPanoramaStatusListenerProxy, PanoramaStatusUpdateEvent)
 GETTER_ENTRY(void*, PanoramaUpdateEventProxy_getCapture, PanoramaUpdateEvent, o.capture)
 GETTER_ENTRY(int, PanoramaUpdateEventProxy_getImageIndex, PanoramaUpdateEvent, o.imageIndex)
 GETTER_ENTRY(int, PanoramaStateUpdateEventProxy_getState, PanoramaStateUpdateEvent, o.state)

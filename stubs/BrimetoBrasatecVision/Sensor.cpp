@@ -148,6 +148,6 @@ EXPORT void* CSharp_IBrasatecVisionProxy_getCamera(void* self, int info) {
 EXPORT void* CSharp_IBrasatecVisionProxy_CreateFrameDecoder(void* self, int type) {
   return guarded<void*>(nullptr, [&]() -> IFrameDecoder* {
     obj<IBrasatecVision>(self);
-    return createFrameDecoder ? createFrameDecoder(type) : nullptr;   // 0: this type is not supported
+    return createFrameDecoder(type);   // 0: this type is not supported
   });
 }

@@ -14,11 +14,6 @@ INT_VECTOR_ENTRIES(ResolutionVector)
 INT_VECTOR_ENTRIES(PanoramaExposureModeVector)
 INT_VECTOR_ENTRIES(PanoramaResolutionVector)
 
-POINTER_VECTOR_ENTRIES(IImageCaptureParameterVector, IImageCaptureParameter)
-POINTER_VECTOR_ENTRIES(IPanoramicCaptureParameterVector, IPanoramicCaptureParameter)
-EXPORT void* CSharp_new_IImageCaptureParameterVector() { return guarded<void*>(nullptr, [] { return new IImageCaptureParameterVector(); }); }
-EXPORT void* CSharp_new_IPanoramicCaptureParameterVector() { return guarded<void*>(nullptr, [] { return new IPanoramicCaptureParameterVector(); }); }
-
 // Capture parameters handed down by managed code: the elements stay managed-owned.
 EXPORT void* CSharp_new_ICaptureParameterVector() { return guarded<void*>(nullptr, [] { return new ICaptureParameterVector(); }); }
 EXPORT void CSharp_delete_ICaptureParameterVector(void* self) { delete static_cast<ICaptureParameterVector*>(self); }
@@ -27,11 +22,4 @@ EXPORT void CSharp_ICaptureParameterVector_Add(void* self, void* parameter) {
     require(parameter != nullptr, ArgumentNullError, "The capture parameter is null.");
     obj<ICaptureParameterVector>(self).push_back(static_cast<ICaptureParameter*>(parameter));
   });
-}
-
-EXPORT void* CSharp_new_StringVectorVision() { return guarded<void*>(nullptr, [] { return new StringVector(); }); }
-EXPORT void CSharp_delete_StringVectorVision(void* self) { delete static_cast<StringVector*>(self); }
-EXPORT uint32_t CSharp_StringVectorVision_size(void* self) { return guarded(0u, [&] { return (uint32_t)obj<StringVector>(self).size(); }); }
-EXPORT char* CSharp_StringVectorVision_getitem(void* self, int index) {
-  return guarded<char*>(nullptr, [&] { return mallocString(itemAt(obj<StringVector>(self), index)); });
 }

@@ -88,22 +88,8 @@ EXPORT int CSharp_ICameraFeatureVideoProxy_getVideoStreamingState(void* self) {
 VIDEO_LISTENER_ENTRIES(VideoStreamingUpdate, frameListeners)
 VIDEO_LISTENER_ENTRIES(StreamingStateChanged, stateListeners)
 
-// ---- The video listeners: new_ makes the director, director_connect sets its callback, delete_
-// unregisters it from every list (~ListenerBase); the C++ base methods do nothing. ----
-#define LISTENER_ENTRIES(Name, Event, method) \
-  EXPORT void* CSharp_new_##Name() { return guarded<void*>(nullptr, [] { return new Listener<Event>(); }); } \
-  EXPORT void CSharp_delete_##Name(void* self) { delete static_cast<Listener<Event>*>(self); } \
-  EXPORT void CSharp_##Name##_director_connect(void* self, ListenerCallback callback) { \
-    guarded([&] { std::lock_guard<std::recursive_mutex> lock(eventMutex()); obj<Listener<Event>>(self).callback = callback; }); } \
-  EXPORT void CSharp_##Name##_##method(void*, void*) {}
-LISTENER_ENTRIES(IVideoStreamingUpdateListenerProxy, VideoStreamingUpdateEvent, videoStreamingUpdate)
-LISTENER_ENTRIES(IStreamingStateChangedListenerProxy, StreamingStateChangedEvent, streamingStateChanged)
-
-// ---- The video events: fired ones live during the call; a new_ one belongs to managed code ----
-EXPORT void* CSharp_new_VideoStreamingUpdateEventProxy(void* imageCapture) {
-  return guarded<void*>(nullptr, [&] { return new VideoStreamingUpdateEvent{static_cast<IImageCapture*>(imageCapture)}; });
-}
-EXPORT void CSharp_delete_VideoStreamingUpdateEventProxy(void* self) { delete static_cast<VideoStreamingUpdateEvent*>(self); }
+// ---- The video listeners and their events (fired ones only, alive during the call) ----
+LISTENER_ENTRIES(IVideoStreamingUpdateListenerProxy, VideoStreamingUpdateEvent)
+LISTENER_ENTRIES(IStreamingStateChangedListenerProxy, StreamingStateChangedEvent)
 GETTER_ENTRY(void*, VideoStreamingUpdateEventProxy_getImageCapture, VideoStreamingUpdateEvent, o.imageCapture)
-EXPORT void CSharp_delete_StreamingStateChangedEventProxy(void* self) { delete static_cast<StreamingStateChangedEvent*>(self); }
 GETTER_ENTRY(int, StreamingStateChangedEventProxy_getState, StreamingStateChangedEvent, o.state)
