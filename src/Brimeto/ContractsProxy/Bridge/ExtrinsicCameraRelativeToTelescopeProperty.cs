@@ -4,36 +4,51 @@ namespace Brimeto.ContractsProxy.Bridge
 {
     /// <summary>
     /// Position and rotation of the camera relative to the telescope, plus the tracker offsets. The
-    /// values are read once, at construction.
+    /// values are as the driver reported them at the last UpdateFromProxy.
     /// </summary>
     internal class ExtrinsicCameraRelativeToTelescopeProperty
     {
+        #region Fields
+
+        private readonly IExtrinsicCameraRelativeToTelescopeImagePropertyProxy _proxy;
+
+        #endregion
+
         public ExtrinsicCameraRelativeToTelescopeProperty(IExtrinsicCameraRelativeToTelescopeImagePropertyProxy proxy)
         {
-            CameraPositionX = proxy.getCameraPositionX();
-            CameraPositionY = proxy.getCameraPositionY();
-            CameraPositionZ = proxy.getCameraPositionZ();
-            CameraRotationX = proxy.getCameraRotationX();
-            CameraRotationY = proxy.getCameraRotationY();
-            CameraRotationZ = proxy.getCameraRotationZ();
-            HorizontalTrackerOffset = proxy.getHorizontalTrackerOffset();
-            VerticalTrackerOffset = proxy.getVerticalTrackerOffset();
+            _proxy = proxy;
+            UpdateFromProxy();
         }
 
-        public double CameraPositionX { get; }
+        public double CameraPositionX { get; private set; }
 
-        public double CameraPositionY { get; }
+        public double CameraPositionY { get; private set; }
 
-        public double CameraPositionZ { get; }
+        public double CameraPositionZ { get; private set; }
 
-        public double CameraRotationX { get; }
+        public double CameraRotationX { get; private set; }
 
-        public double CameraRotationY { get; }
+        public double CameraRotationY { get; private set; }
 
-        public double CameraRotationZ { get; }
+        public double CameraRotationZ { get; private set; }
 
-        public double HorizontalTrackerOffset { get; }
+        public double HorizontalTrackerOffset { get; private set; }
 
-        public double VerticalTrackerOffset { get; }
+        public double VerticalTrackerOffset { get; private set; }
+
+        /// <summary>
+        /// Reads every value again from the driver.
+        /// </summary>
+        public void UpdateFromProxy()
+        {
+            CameraPositionX = _proxy.getCameraPositionX();
+            CameraPositionY = _proxy.getCameraPositionY();
+            CameraPositionZ = _proxy.getCameraPositionZ();
+            CameraRotationX = _proxy.getCameraRotationX();
+            CameraRotationY = _proxy.getCameraRotationY();
+            CameraRotationZ = _proxy.getCameraRotationZ();
+            HorizontalTrackerOffset = _proxy.getHorizontalTrackerOffset();
+            VerticalTrackerOffset = _proxy.getVerticalTrackerOffset();
+        }
     }
 }

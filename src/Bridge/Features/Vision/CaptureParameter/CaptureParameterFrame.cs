@@ -80,8 +80,8 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
                 var valueWithProxyObject = value as Common.Bridge.IProxyObjectHolder<IFrameProxy>;
                 if (valueWithProxyObject == null)
                     throw new ArgumentException("Unknown IFrame subclass");
-                _frame = value;
                 CaptureParameterFrameProxy.setFrame(valueWithProxyObject.ProxyObject);
+                _frame = value;
             }
         }
 

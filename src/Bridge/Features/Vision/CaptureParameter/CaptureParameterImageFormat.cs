@@ -111,10 +111,8 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
                 }
                 if (imageFormatBase == null)
                     throw new ArgumentException("Unknown ImageFormat subclass");
-                // The cache is updated before the driver call, so if setImageFormat throws, the
-                // cache already holds the new value.
-                _imageFormat = value;
                 CaptureParameterImageFormatProxy.setImageFormat(imageFormatBase.ProxyObject);
+                _imageFormat = value;
             }
         }
 

@@ -18,8 +18,6 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Property
 
         public ImagePropertyExtrinsicCameraRelativeToTelescope(IImagePropertyExtrinsicCameraRelativeToTelescopeProxy proxy) : base(proxy)
         {
-            // Unlike the other wrappers, this class does not override UpdateFromProxy. Its values
-            // are never refreshed through it after construction.
             _extrinsicCameraRelativeToTelescopeProperty = new ExtrinsicCameraRelativeToTelescopeProperty(IImagePropertyExtrinsicCameraRelativeToTelescopeProxy.getContractProperty(proxy));
         }
 
@@ -38,5 +36,11 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Property
         public double HorizontalTrackerOffset => _extrinsicCameraRelativeToTelescopeProperty.HorizontalTrackerOffset;
 
         public double VerticalTrackerOffset => _extrinsicCameraRelativeToTelescopeProperty.VerticalTrackerOffset;
+
+        public override void UpdateFromProxy()
+        {
+            base.UpdateFromProxy();
+            _extrinsicCameraRelativeToTelescopeProperty.UpdateFromProxy();
+        }
     }
 }

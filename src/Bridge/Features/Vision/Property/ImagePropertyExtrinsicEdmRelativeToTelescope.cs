@@ -6,7 +6,7 @@ using Brimeto.Brasatec.Interfaces.Vision.Property;
 namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Property
 {
 	/// <summary>
-	/// Position and rotation of the distance meter relative to the telescope, taken once from the
+	/// Position and rotation of the distance meter relative to the telescope, taken from the
 	/// contract property.
 	/// </summary>
 	internal class ImagePropertyExtrinsicEdmRelativeToTelescope : ImagingProperty, IImagePropertyExtrinsicEdmRelativeToTelescope
@@ -15,8 +15,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Property
 
 		public ImagePropertyExtrinsicEdmRelativeToTelescope(IImagePropertyExtrinsicEdmRelativeToTelescopeProxy proxy) : base(proxy)
 		{
-			// Values are captured at construction; later reads of the position and rotation
-			// properties return this snapshot, not fresh proxy values.
+			// Values are captured at construction and refreshed by UpdateFromProxy.
 			_extrinsicEdmRelativeToTelescopeProperty = new ExtrinsicEdmRelativeToTelescopeProperty(
 				IImagePropertyExtrinsicEdmRelativeToTelescopeProxy.getContractProperty(proxy));
 		}
@@ -32,5 +31,11 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Property
 		public double EdmRotationY => _extrinsicEdmRelativeToTelescopeProperty.EdmRotationY;
 
 		public double EdmRotationZ => _extrinsicEdmRelativeToTelescopeProperty.EdmRotationZ;
+
+		public override void UpdateFromProxy()
+		{
+			base.UpdateFromProxy();
+			_extrinsicEdmRelativeToTelescopeProperty.UpdateFromProxy();
+		}
 	}
 }

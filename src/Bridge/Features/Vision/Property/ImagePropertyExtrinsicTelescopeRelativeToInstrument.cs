@@ -6,7 +6,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Property
 {
     /// <summary>
     /// Position, rotation and trunnion value of the telescope relative to the instrument. They come
-    /// from a contract property created once in the constructor.
+    /// from a contract property created in the constructor and refreshed by UpdateFromProxy.
     /// </summary>
     class ImagePropertyExtrinsicTelescopeRelativeToInstrument : ImagingProperty, IImagePropertyExtrinsicTelescopeRelativeToInstrument
     {
@@ -18,8 +18,6 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Property
 
         public ImagePropertyExtrinsicTelescopeRelativeToInstrument(IImagePropertyExtrinsicTelescopeRelativeToInstrumentProxy proxy) : base(proxy)
         {
-            // There is no UpdateFromProxy override, so calling it refreshes only the base, which
-            // does nothing.
             _extrinsicTelescopeRelativeToInstrumentProperty = new ExtrinsicTelescopeRelativeToInstrumentProperty(IImagePropertyExtrinsicTelescopeRelativeToInstrumentProxy.getContractProperty(proxy));
         }
 
@@ -36,5 +34,11 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Property
         public double RotationZ => _extrinsicTelescopeRelativeToInstrumentProperty.RotationZ;
 
         public double Trunnion => _extrinsicTelescopeRelativeToInstrumentProperty.Trunnion;
+
+        public override void UpdateFromProxy()
+        {
+            base.UpdateFromProxy();
+            _extrinsicTelescopeRelativeToInstrumentProperty.UpdateFromProxy();
+        }
     }
 }

@@ -3,31 +3,46 @@ using Brimeto.ContractsProxy.Wrapper;
 namespace Brimeto.ContractsProxy.Bridge.Features.Vision.Property
 {
     /// <summary>
-    /// Position and rotation of the distance meter relative to the telescope. The values are read
-    /// once, at construction.
+    /// Position and rotation of the distance meter relative to the telescope. The values are as
+    /// the driver reported them at the last UpdateFromProxy.
     /// </summary>
     internal class ExtrinsicEdmRelativeToTelescopeProperty
     {
+        #region Fields
+
+        private readonly IExtrinsicEdmRelativeToTelescopeImagePropertyProxy _proxy;
+
+        #endregion
+
         public ExtrinsicEdmRelativeToTelescopeProperty(IExtrinsicEdmRelativeToTelescopeImagePropertyProxy proxy)
         {
-            EdmPositionX = proxy.getEdmPositionX();
-            EdmPositionY = proxy.getEdmPositionY();
-            EdmPositionZ = proxy.getEdmPositionZ();
-            EdmRotationX = proxy.getEdmRotationX();
-            EdmRotationY = proxy.getEdmRotationY();
-            EdmRotationZ = proxy.getEdmRotationZ();
+            _proxy = proxy;
+            UpdateFromProxy();
         }
 
-        public double EdmPositionX { get; }
+        public double EdmPositionX { get; private set; }
 
-        public double EdmPositionY { get; }
+        public double EdmPositionY { get; private set; }
 
-        public double EdmPositionZ { get; }
+        public double EdmPositionZ { get; private set; }
 
-        public double EdmRotationX { get; }
+        public double EdmRotationX { get; private set; }
 
-        public double EdmRotationY { get; }
+        public double EdmRotationY { get; private set; }
 
-        public double EdmRotationZ { get; }
+        public double EdmRotationZ { get; private set; }
+
+        /// <summary>
+        /// Reads every value again from the driver.
+        /// </summary>
+        public void UpdateFromProxy()
+        {
+            EdmPositionX = _proxy.getEdmPositionX();
+            EdmPositionY = _proxy.getEdmPositionY();
+            EdmPositionZ = _proxy.getEdmPositionZ();
+            EdmRotationX = _proxy.getEdmRotationX();
+            EdmRotationY = _proxy.getEdmRotationY();
+            EdmRotationZ = _proxy.getEdmRotationZ();
+        }
     }
 }
