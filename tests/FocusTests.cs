@@ -4,6 +4,7 @@ using System.Linq;
 using Brimeto.Brasatec.DriverCommon.Error;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge;
 using Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision;
+using Brimeto.Brasatec.DriverProxy.Vision.Wrapper;
 using Brimeto.Brasatec.Interfaces.Vision;
 using Brimeto.Brasatec.Interfaces.Vision.Camera;
 using Brimeto.Brasatec.Interfaces.Vision.Focus;
@@ -39,6 +40,28 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Tests
             Assert.Equal(FocusMode.DammerFocus, tele.FocusMode);
             Assert.Equal(FocusMode.DammerFocus, Next(modes));
             Assert.Equal(FocusMode.ManualFocus, overview.FocusMode);
+        }
+
+        [Fact]
+        public void PlainDriverListenersAreNotCalledBack()
+        {
+            var sensor = new ProxySensor(); sensor.Connect();
+            var vision = new BrasatecVision(sensor, sensor.GetInterfaceProxy(InterfaceTypeVision.Vision));
+            var focus = vision.GetCamera(CameraInformation.Tele).GetFeature(CameraFeatureType.Focus);
+            var proxy = ICameraFeatureProxy.getCameraFeatureFocus(((IProxyObjectHolder<ICameraFeatureProxy>)focus).ProxyObject);
+            using var plainMode = new IFocusModeChangedListenerProxy();
+            using var plainFocus = new IFocusChangedListenerProxy();
+            using var plainState = new IFocusStateChangedListenerProxy();
+            proxy.addFocusModeChangedListener(plainMode);
+            proxy.addFocusChangedListener(plainFocus);
+            proxy.addFocusStateChangedListener(plainState);
+            var modes = new BlockingCollection<FocusMode>();
+            focus.FocusModeChanged += (sender, e) => modes.Add(e.Mode);
+
+            focus.FocusMode = FocusMode.DammerFocus;
+            focus.SetFocus(focus.MinimalStepperPosition);
+            Assert.Equal(FocusMode.DammerFocus, Next(modes));
+            Assert.Equal(focus.MinimalStepperPosition, focus.GetFocus());
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Brimeto.Brasatec.DriverProxy.Common.Bridge;
 using Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision;
+using Brimeto.Brasatec.DriverProxy.Vision.Wrapper;
 using Brimeto.Brasatec.Interfaces.Utilities.Frame;
 using Brimeto.Brasatec.Interfaces.Vision;
 using Brimeto.Brasatec.Interfaces.Vision.Camera;
@@ -62,6 +63,14 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Tests
             Assert.Equal(estimate.TimeEstimate.PredictedDuration, estimate.TimeEstimate.TimeRemaining);
 
             var events = Watch(panorama);
+            // Plain driver listeners, which override nothing, are not called back.
+            var proxy = ICameraFeatureProxy.getCameraFeaturePanorama(((IProxyObjectHolder<ICameraFeatureProxy>)panorama).ProxyObject);
+            using var plainImage = new IPanoramaImageListenerProxy();
+            using var plainState = new IPanoramaStateListenerProxy();
+            using var plainStatus = new IPanoramaStatusListenerProxy();
+            proxy.addPanoramaImageListener(plainImage);
+            proxy.addPanoramaStateListener(plainState);
+            proxy.addPanoramaStatusListener(plainStatus);
             Assert.Equal(PanoramaState.NotRunning, panorama.State);
             panorama.StartPanorama(parameters);
             var running = Next(events);

@@ -69,20 +69,22 @@ public class IFocusModeChangedListenerProxy : IDisposable {
     // reference while callbacks are expected.
     _gcHandle = GCHandle.Alloc(this, GCHandleType.Weak);
     // Add throws ArgumentException if this native address is still registered.
-    if (SwigDerivedClassHasMethod("focusModeChanged", swigMethodTypes0))
+    bool derived = SwigDerivedClassHasMethod("focusModeChanged", swigMethodTypes0);
+    if (derived)
       lock (directorMap0) directorMap0.Add(swigCPtr.Handle, _gcHandle);
 
-    BrimetoBrasatecVisionPINVOKE.IFocusModeChangedListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    BrimetoBrasatecVisionPINVOKE.IFocusModeChangedListenerProxy_director_connect(swigCPtr, derived ? swigDelegate0 : null);
   }
 
   private void SwigDirectorDisconnect() {
     lock (directorMap0)
       directorMap0.Remove(swigCPtr.Handle);
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   /// <summary>
-  /// Matches the first instance method with this exact name and parameter list. The assignability
-  /// check passes for this class and for any subclass.
+  /// Matches the first instance method with this exact name and parameter list. The DeclaringType
+  /// check passes only when a subclass declares the method.
   /// </summary>
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     System.Reflection.MethodInfo methodInfo = this.GetType().GetMethods(
@@ -95,7 +97,7 @@ public class IFocusModeChangedListenerProxy : IDisposable {
                           m => m.ParamTypes.SequenceEqual(methodTypes)).Select(m => m.Method).FirstOrDefault();
 
     bool hasDerivedMethod = methodInfo != null &&
-        typeof(IFocusModeChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+        methodInfo.DeclaringType.IsSubclassOf(typeof(IFocusModeChangedListenerProxy));
 
     return hasDerivedMethod;
   }

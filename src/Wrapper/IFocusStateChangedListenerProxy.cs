@@ -70,20 +70,22 @@ public class IFocusStateChangedListenerProxy : IDisposable {
     // callbacks are expected.
     _gcHandle = GCHandle.Alloc(this, GCHandleType.Weak);
     // Dictionary.Add throws if the same native address is already present.
-    if (SwigDerivedClassHasMethod("focusStateChanged", swigMethodTypes0))
+    bool derived = SwigDerivedClassHasMethod("focusStateChanged", swigMethodTypes0);
+    if (derived)
       lock (directorMap0) directorMap0.Add(swigCPtr.Handle, _gcHandle);
 
-    BrimetoBrasatecVisionPINVOKE.IFocusStateChangedListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    BrimetoBrasatecVisionPINVOKE.IFocusStateChangedListenerProxy_director_connect(swigCPtr, derived ? swigDelegate0 : null);
   }
 
   private void SwigDirectorDisconnect() {
     lock (directorMap0)
       directorMap0.Remove(swigCPtr.Handle);
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   /// <summary>
   /// Takes the first instance method matching name and parameter types exactly. The DeclaringType
-  /// test is true for this class and for every subclass.
+  /// test is true only when a subclass declares the method.
   /// </summary>
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     System.Reflection.MethodInfo methodInfo = this.GetType().GetMethods(
@@ -96,7 +98,7 @@ public class IFocusStateChangedListenerProxy : IDisposable {
                           m => m.ParamTypes.SequenceEqual(methodTypes)).Select(m => m.Method).FirstOrDefault();
 
     bool hasDerivedMethod = methodInfo != null &&
-        typeof(IFocusStateChangedListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+        methodInfo.DeclaringType.IsSubclassOf(typeof(IFocusStateChangedListenerProxy));
 
     return hasDerivedMethod;
   }

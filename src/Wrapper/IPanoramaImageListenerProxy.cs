@@ -81,13 +81,15 @@ public class IPanoramaImageListenerProxy : IDisposable {
     _gcHandle = System.Runtime.InteropServices.GCHandle.Alloc(this, System.Runtime.InteropServices.GCHandleType.Weak);
     // The entry is added only when reflection finds a method with this name and exactly the types
     // in swigMethodTypes0. Renaming the method or changing its parameter type stops registration.
-    if (SwigDerivedClassHasMethod("onPanoramaUpdate", swigMethodTypes0))
+    bool derived = SwigDerivedClassHasMethod("onPanoramaUpdate", swigMethodTypes0);
+    if (derived)
       lock (directorMap0) directorMap0.Add(swigCPtr.Handle, _gcHandle);
-    BrimetoBrasatecVisionPINVOKE.IPanoramaImageListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    BrimetoBrasatecVisionPINVOKE.IPanoramaImageListenerProxy_director_connect(swigCPtr, derived ? swigDelegate0 : null);
   }
 
   private void SwigDirectorDisconnect() {
     lock (directorMap0) directorMap0.Remove(swigCPtr.Handle);
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
@@ -107,8 +109,8 @@ public class IPanoramaImageListenerProxy : IDisposable {
         break;
       }
     }
-    // The matching method must be declared on this class or a subclass.
-    bool hasDerivedMethod = methodInfo != null && typeof(IPanoramaImageListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // The matching method must be declared on a subclass.
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IPanoramaImageListenerProxy));
     return hasDerivedMethod;
   }
 

@@ -81,13 +81,15 @@ public class IPanoramaStateListenerProxy : IDisposable {
     _gcHandle = System.Runtime.InteropServices.GCHandle.Alloc(this, System.Runtime.InteropServices.GCHandleType.Weak);
     // Registration needs a reflection match on name and exact parameter types. A rename or
     // signature change silently skips the map entry.
-    if (SwigDerivedClassHasMethod("onPanoramaStateChange", swigMethodTypes0))
+    bool derived = SwigDerivedClassHasMethod("onPanoramaStateChange", swigMethodTypes0);
+    if (derived)
       lock (directorMap0) directorMap0.Add(swigCPtr.Handle, _gcHandle);
-    BrimetoBrasatecVisionPINVOKE.IPanoramaStateListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    BrimetoBrasatecVisionPINVOKE.IPanoramaStateListenerProxy_director_connect(swigCPtr, derived ? swigDelegate0 : null);
   }
 
   private void SwigDirectorDisconnect() {
     lock (directorMap0) directorMap0.Remove(swigCPtr.Handle);
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
@@ -107,8 +109,8 @@ public class IPanoramaStateListenerProxy : IDisposable {
         break;
       }
     }
-    // Accepts a method declared on this class or any subclass.
-    bool hasDerivedMethod = methodInfo != null && typeof(IPanoramaStateListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // Accepts only a method declared on a subclass.
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IPanoramaStateListenerProxy));
     return hasDerivedMethod;
   }
 

@@ -80,13 +80,15 @@ public class IPanoramaStatusListenerProxy : IDisposable {
     _gcHandle = System.Runtime.InteropServices.GCHandle.Alloc(this, System.Runtime.InteropServices.GCHandleType.Weak);
     // The entry depends on reflection finding this exact method name and parameter type. Changing
     // either stops the listener from being registered.
-    if (SwigDerivedClassHasMethod("onPanoramaStatusChange", swigMethodTypes0))
+    bool derived = SwigDerivedClassHasMethod("onPanoramaStatusChange", swigMethodTypes0);
+    if (derived)
       lock (directorMap0) directorMap0.Add(swigCPtr.Handle, _gcHandle);
-    BrimetoBrasatecVisionPINVOKE.IPanoramaStatusListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    BrimetoBrasatecVisionPINVOKE.IPanoramaStatusListenerProxy_director_connect(swigCPtr, derived ? swigDelegate0 : null);
   }
 
   private void SwigDirectorDisconnect() {
     lock (directorMap0) directorMap0.Remove(swigCPtr.Handle);
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
@@ -106,8 +108,8 @@ public class IPanoramaStatusListenerProxy : IDisposable {
         break;
       }
     }
-    // The found method's declaring type must be this class or derived from it.
-    bool hasDerivedMethod = methodInfo != null && typeof(IPanoramaStatusListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+    // The found method's declaring type must derive from this class.
+    bool hasDerivedMethod = methodInfo != null && methodInfo.DeclaringType.IsSubclassOf(typeof(IPanoramaStatusListenerProxy));
     return hasDerivedMethod;
   }
 

@@ -69,20 +69,22 @@ public class IVideoStreamingUpdateListenerProxy : IDisposable {
     // callbacks are expected.
     _gcHandle = GCHandle.Alloc(this, GCHandleType.Weak);
     // Dictionary.Add throws if this native address is already in the map.
-    if (SwigDerivedClassHasMethod("videoStreamingUpdate", swigMethodTypes0))
+    bool derived = SwigDerivedClassHasMethod("videoStreamingUpdate", swigMethodTypes0);
+    if (derived)
       lock (directorMap0) directorMap0.Add(swigCPtr.Handle, _gcHandle);
 
-    BrimetoBrasatecVisionPINVOKE.IVideoStreamingUpdateListenerProxy_director_connect(swigCPtr, swigDelegate0);
+    BrimetoBrasatecVisionPINVOKE.IVideoStreamingUpdateListenerProxy_director_connect(swigCPtr, derived ? swigDelegate0 : null);
   }
 
   private void SwigDirectorDisconnect() {
     lock (directorMap0)
       directorMap0.Remove(swigCPtr.Handle);
+    if (_gcHandle.IsAllocated) _gcHandle.Free();
   }
 
   /// <summary>
   /// Picks the first instance method with exactly this name and parameter types. The DeclaringType
-  /// check passes whether the method is declared here or in a subclass.
+  /// check passes only when a subclass declares the method.
   /// </summary>
   private bool SwigDerivedClassHasMethod(string methodName, Type[] methodTypes) {
     System.Reflection.MethodInfo methodInfo = this.GetType().GetMethods(
@@ -95,7 +97,7 @@ public class IVideoStreamingUpdateListenerProxy : IDisposable {
                           m => m.ParamTypes.SequenceEqual(methodTypes)).Select(m => m.Method).FirstOrDefault();
 
     bool hasDerivedMethod = methodInfo != null &&
-        typeof(IVideoStreamingUpdateListenerProxy).IsAssignableFrom(methodInfo.DeclaringType);
+        methodInfo.DeclaringType.IsSubclassOf(typeof(IVideoStreamingUpdateListenerProxy));
 
     return hasDerivedMethod;
   }
