@@ -187,13 +187,13 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Image
                 // rather than an empty stream.
                 if(length <= 0)
                     throw new InvalidOperationException();
-                var stream = new byte[length];
+                var buffer = new byte[length];
                 // The copy must fill the buffer exactly; a short or long read is treated as a
                 // failure.
-                if(length != IImageCaptureProxy.getStream(stream))
+                if(length != IImageCaptureProxy.getStream(buffer))
                     throw new InvalidOperationException();
 
-                return new IO.MemoryStream(stream);
+                return new IO.MemoryStream(buffer);
             }
         }
 

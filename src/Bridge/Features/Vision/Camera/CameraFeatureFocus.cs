@@ -22,7 +22,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Camera
         /// Kept only to read the connection state before each guarded call; the proxy itself is
         /// held separately.
         /// </summary>
-        private readonly ProxySensor _sensorProxy;
+        private readonly ProxySensor _proxySensor;
         // Container for the ListenerBridges
         private readonly ListenerBridgeContainer<FocusStateChangedEventArgs, global::Brimeto.Brasatec.DriverProxy.Common.Bridge.Features.FocusStateListener> _focusStateListenerProxies;
         // Container for the ListenerBridges
@@ -38,7 +38,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Camera
             base(Interfaces.Vision.Camera.CameraFeatureType.Focus, proxy)            
         {
             _proxy = proxy;
-            _sensorProxy = proxySensor;
+            _proxySensor = proxySensor;
             // Each container is given the matching add and remove methods of the proxy, so the
             // proxy-side listener lifetime follows the handlers added to and removed from the
             // event.
@@ -120,7 +120,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Camera
             {
                 // Checked before every read as well as every write, so a disconnected sensor
                 // throws instead of returning a stale mode.
-                if (_sensorProxy.ConnectionState != Connection.ConnectionState.Connected)
+                if (_proxySensor.ConnectionState != Connection.ConnectionState.Connected)
                 {
                     throw new NotConnectedException();
                 }
@@ -128,7 +128,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Camera
             }
             set
             {
-                if (_sensorProxy.ConnectionState != Connection.ConnectionState.Connected)
+                if (_proxySensor.ConnectionState != Connection.ConnectionState.Connected)
                 {
                     throw new NotConnectedException();
                 }
@@ -186,7 +186,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Camera
         {
             // The position is passed on unchanged; it is not clamped to MinimalStepperPosition or
             // MaximalStepperPosition here.
-            if (_sensorProxy.ConnectionState != Connection.ConnectionState.Connected)
+            if (_proxySensor.ConnectionState != Connection.ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
@@ -229,7 +229,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Camera
         /// <exception cref="Brimeto.Brasatec.DriverProxy.Common.Bridge.NotConnectedException" />
         public int GetFocus()
         {
-            if (_sensorProxy.ConnectionState != Connection.ConnectionState.Connected)
+            if (_proxySensor.ConnectionState != Connection.ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
@@ -280,7 +280,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Camera
         /// <exception cref="Brimeto.Brasatec.DriverProxy.Common.Bridge.NotConnectedException" />
         public double GetCurrentFocusDistance()
         {
-            if (_sensorProxy.ConnectionState != Connection.ConnectionState.Connected)
+            if (_proxySensor.ConnectionState != Connection.ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }
@@ -327,7 +327,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Camera
         /// <exception cref="Brimeto.Brasatec.DriverProxy.Common.Bridge.NotConnectedException" />
         public void FocusToDistance(double distance)
         {
-            if (_sensorProxy.ConnectionState != Connection.ConnectionState.Connected)
+            if (_proxySensor.ConnectionState != Connection.ConnectionState.Connected)
             {
                 throw new NotConnectedException();
             }

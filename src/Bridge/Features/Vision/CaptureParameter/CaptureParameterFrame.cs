@@ -12,7 +12,6 @@ using Brimeto.Brasatec.Interfaces.Utilities.Frame;
 using Brimeto.Brasatec.Interfaces.Vision;
 using Brimeto.Brasatec.Interfaces.Vision.CaptureParameter;
 using IDisposable = Brimeto.Brasatec.Interfaces.IDisposable;
-using CameraSettings = Brimeto.Brasatec.Interfaces.Vision.CaptureParameter.CaptureParameterType;
 
 namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CaptureParameter
 {
@@ -29,7 +28,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
             ProxyObject = proxyObject;
         }
 
-        public CameraSettings Type { get { return CameraSettings.Frame; } }
+        public CaptureParameterType Type { get { return CaptureParameterType.Frame; } }
 
         public IEnumerable<FrameType> ListAllFrameTypes()
         {

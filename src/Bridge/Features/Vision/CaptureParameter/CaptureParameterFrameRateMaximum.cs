@@ -7,7 +7,6 @@ using Brimeto.Brasatec.DriverProxy.Vision.Wrapper;
 using Brimeto.Brasatec.Interfaces.Vision.CaptureParameter;
 using Brimeto.Brasatec.Interfaces.Vision.Video;
 using IDisposable = Brimeto.Brasatec.Interfaces.IDisposable;
-using CameraSettings = Brimeto.Brasatec.Interfaces.Vision.CaptureParameter.CaptureParameterType;
 
 namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CaptureParameter
 {
@@ -17,7 +16,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
     /// </summary>
     class CaptureParameterFrameRateMaximum : ICaptureParameterFrameRateMaximum, IProxyObjectHolder<ICaptureParameterProxy>
     {
-        public CameraSettings Type { get { return CameraSettings.FrameRateMaximum; } }
+        public CaptureParameterType Type { get { return CaptureParameterType.FrameRateMaximum; } }
 
         public CaptureParameterFrameRateMaximum(ICaptureParameterProxy proxy)
         {

@@ -8,7 +8,6 @@ using Brimeto.Brasatec.Interfaces;
 using Brimeto.Brasatec.Interfaces.Vision.CaptureParameter;
 using Brimeto.Brasatec.Interfaces.Vision.Image;
 using ImageFormatTypeMap = Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Image.ImageFormat.ImageFormatTypeMap;
-using CameraSettings = Brimeto.Brasatec.Interfaces.Vision.CaptureParameter.CaptureParameterType;
 
 namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CaptureParameter
 {
@@ -20,7 +19,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
     {
         private IImageFormat _imageFormat;
 
-        public CameraSettings Type { get { return CameraSettings.ImageFormat; } }
+        public CaptureParameterType Type { get { return CaptureParameterType.ImageFormat; } }
 
         public CaptureParameterImageFormat(ICaptureParameterProxy proxy)
         {

@@ -5,7 +5,6 @@ using Brimeto.Brasatec.DriverProxy.Common.Bridge;
 using Brimeto.Brasatec.DriverProxy.Vision.Wrapper;
 using Brimeto.Brasatec.Interfaces.Vision.CaptureParameter;
 using Brimeto.Brasatec.Interfaces.Vision.Image;
-using CameraSettings = Brimeto.Brasatec.Interfaces.Vision.CaptureParameter.CaptureParameterType;
 
 namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CaptureParameter
 {
@@ -15,7 +14,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.CapturePara
     /// </summary>
     class CaptureParameterImageResolution : ICaptureParameterImageResolution, IProxyObjectHolder<ICaptureParameterProxy>
     {
-        public CameraSettings Type { get { return CameraSettings.ImageResolution; } }
+        public CaptureParameterType Type { get { return CaptureParameterType.ImageResolution; } }
 
         public CaptureParameterImageResolution(ICaptureParameterProxy proxy)
         {
