@@ -120,7 +120,7 @@ public class IPanoramaImageListenerProxy : IDisposable {
     // The lock is held while the handler runs. Connecting or disconnecting other listeners of this
     // type waits until it returns.
     lock (directorMap0) {
-      thisHandle = (System.Runtime.InteropServices.GCHandle)directorMap0[intPtr];
+      thisHandle = directorMap0[intPtr];
 
       ((IPanoramaImageListenerProxy)thisHandle.Target).onPanoramaUpdate(new PanoramaUpdateEventProxy(panoramaUpdate, false));
     }

@@ -120,7 +120,7 @@ public class IPanoramaStateListenerProxy : IDisposable {
     // The handler executes inside the map lock, which blocks other listeners of this type from
     // connecting or disconnecting meanwhile.
     lock (directorMap0) {
-      thisHandle = (System.Runtime.InteropServices.GCHandle)directorMap0[intPtr];
+      thisHandle = directorMap0[intPtr];
 
       ((IPanoramaStateListenerProxy)thisHandle.Target).onPanoramaStateChange(new PanoramaStateUpdateEventProxy(panoramaStateUpdate, false));
     }

@@ -119,7 +119,7 @@ public class IPanoramaStatusListenerProxy : IDisposable {
     // The map lock stays held through the handler, so listener construction and disposal for this
     // type wait on it.
     lock (directorMap0) {
-      thisHandle = (System.Runtime.InteropServices.GCHandle)directorMap0[intPtr];
+      thisHandle = directorMap0[intPtr];
 
       ((IPanoramaStatusListenerProxy)thisHandle.Target).onPanoramaStatusChange(new PanoramaStatusUpdateEventProxy(panoramaStatusUpdate, false));
     }

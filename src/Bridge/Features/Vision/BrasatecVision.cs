@@ -237,7 +237,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision
             BITMAPFILEHEADER bitmapHeader;
             // 0x4D42 is written little-endian as the ASCII signature "BM" that identifies a BMP
             // file.
-            bitmapHeader.bfType = (short)0x4D42;
+            bitmapHeader.bfType = 0x4D42;
             bitmapHeader.bfSize = Marshal.SizeOf(typeof(BITMAPFILEHEADER)) + Marshal.SizeOf(typeof(BITMAPINFOHEADER)) + width * height * 4;
             bitmapHeader.bfReserved1 = 0;
             bitmapHeader.bfReserved2 = 0;
@@ -282,8 +282,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision
             Array.Copy(input, 0, buffer, fileHeaderBytes.Length + infoHeaderBytes.Length, bitmapInfoHeader.biSizeImage);
 
             // Write to stream.
-            var stream = new MemoryStream(buffer, 0, buffer.Length, false, true);
-            return stream;
+            return new MemoryStream(buffer, 0, buffer.Length, false, true);
         }
 
         #endregion

@@ -204,7 +204,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Camera
       // The connection check comes before any proxy call. IsSupported, CreateCaptureParameter and
       // ListSupportedCaptureParameterTypes all go through here, so they also throw while the
       // sensor is not connected.
-      if (((SensorBase)_proxySensor).ConnectionState != ConnectionState.Connected)
+      if (_proxySensor.ConnectionState != ConnectionState.Connected)
       {
         throw new NotConnectedException();
       }
@@ -238,7 +238,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Camera
     {
       // This repeats the connection check from HasFeature so a direct GetFeature call also fails
       // before it reads the cache or the proxy.
-      if (((SensorBase)_proxySensor).ConnectionState != ConnectionState.Connected)
+      if (_proxySensor.ConnectionState != ConnectionState.Connected)
       {
         throw new NotConnectedException();
       }
@@ -486,7 +486,7 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Vision.Camera
             var proxyObjectHolder = parameter as IProxyObjectHolder<ICaptureParameterProxy>;
             if (proxyObjectHolder != null)
             {
-                vector.Add((ICaptureParameterProxy)(( proxyObjectHolder.ProxyObject)));
+                vector.Add(proxyObjectHolder.ProxyObject);
             }
             else
             {
