@@ -801,7 +801,7 @@ internal class BrimetoBrasatecVisionPINVOKE {
   public static extern IntPtr IPanoramicCaptureParameterVector_getitem(HandleRef self, int index);
   [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_new_IPanoramicCaptureParameterVector")]
   public static extern IntPtr new_IPanoramicCaptureParameterVector();
-  // -- Vision.Wrapper: classes added beside the first commit's wrappers --
+  // -- Vision.Wrapper: captures, vectors, capture parameters, panorama events, video listener --
   [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_delete_ICaptureProxy")]
   public static extern void delete_ICaptureProxy(HandleRef self);
   [DllImport("BrimetoBrasatecVision", EntryPoint="CSharp_ICaptureProxy_getCaptureType")]

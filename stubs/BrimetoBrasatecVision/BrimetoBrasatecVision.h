@@ -18,7 +18,7 @@
 //   Panorama.cpp          the panorama run, estimates, its listeners and events
 //   Decoder.cpp           the H.264 decoder (libavcodec); defines createFrameDecoder
 //   Calibration.cpp       the calibration containers' entries, steps, parameters and step events
-// Only the entries some job reaches are exported. Objects handed in by managed code are copied.
+// Only the entries the managed code calls are exported; objects it hands in are copied.
 #pragma once
 
 #include <atomic>
