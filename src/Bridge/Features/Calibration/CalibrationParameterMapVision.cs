@@ -13,10 +13,10 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Bridge.Features.Calibration
 		protected override void Fill()
 		{
 			base.Fill();
-			// The vision parameter is cast into the common enum type and paired with native value
-			// 1.
+			// The vision parameter is cast into the common enum type and paired with its native
+			// value.
 			Add((Interfaces.Calibration.CalibrationParameterType) CalibrationParameterTypeVision.CameraInformation,
-				(DriverProxy.Common.Wrapper.CalibrationParameterTypeProxy) 1); 
+				DriverProxy.Common.Wrapper.CalibrationParameterTypeProxy.CPT_CameraInformation); 
 		}
 
 		#endregion MappingTable
