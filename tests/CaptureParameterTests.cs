@@ -17,12 +17,12 @@ namespace Brimeto.Brasatec.DriverProxy.Vision.Tests
 {
     public class CaptureParameterTests
     {
-        private static ICamera Camera(CameraInformation camera)
+        private static ICamera Camera(CameraInformation info)
         {
             var sensor = new ProxySensor();
             sensor.Connect();
             var vision = new BrasatecVision(sensor, sensor.GetInterfaceProxy(InterfaceTypeVision.Vision));
-            return vision.GetCamera(camera);
+            return vision.GetCamera(info);
         }
 
         private static T Create<T>(ICamera camera, CaptureParameterType type) where T : ICaptureParameter => (T)camera.CreateCaptureParameter(type);
